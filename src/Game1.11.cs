@@ -324,7 +324,7 @@ namespace Dont_Be_Late
                     DrawGameOverScreen(spriteBatch);
                 }
             }
-            else if (iGameStarted == GameStatus.Menu)
+            else if (iGameStarted == GameStatus.TitleScreen)
             {
 
                 spriteBatch.Draw(t2dTitleScreen, new Rectangle(0, 0, 1280, 720), Color.White);

@@ -363,28 +363,8 @@ namespace Dont_Be_Late
 
         StorageDevice storageDevice;
 
-        /// <summary>
-        /// Steps of the asynchronous storage flow. asyncResult holds the pending device request
-        /// while the state is waiting.
-        /// </summary>
-        enum StorageState
-        {
-            Idle,                       // Idle, waiting on player
-            ShowPlayerSelect,                 // Display Storage Select UI
-            BeforeShowSelect,           // Not showing UI, waiting to show
-            Busy,                       // Busy, waiting for operation to complete
-            GetStorageDevice,           // Getting Storage Device
-            Save,                       // Save Game
-            Load,                       // Load Game
-            LoadDefault,                //Load Default Save Game
-            Load1,                      // Load ...
-            Load2,
-            Load3,                      // Load ...
-            LoadMessageWaiting
-        };
-
         // Storage
-        StorageState storageState = StorageState.Idle;
+        StorageState storageState = StorageState.NotSaving;
 
 
 
@@ -394,12 +374,6 @@ namespace Dont_Be_Late
         IAsyncResult asyncResult;   // Storage Request
         StorageContainer storageContainer;
 
-
-        enum SaveLoadMode
-        {
-            Save,
-            Load
-        };
 
         /// <summary>
         /// Chooses whether the storage flow writes saveData or reads into loadedData. It starts in
@@ -460,24 +434,6 @@ namespace Dont_Be_Late
 
 
         #region game variables and objects
-
-        // game type stuff
-        enum GameStatus
-        {
-            Splash,
-            Starting,					// game starting / loading
-            Running,					// testing / game running
-            Paused,						// game paused
-            Stopping,					// game stopping / closing
-            GameOver,					// gameover yep..
-            Failed,
-            LoadLevelSelect,
-            LoadGameOver,
-            LoadFailed,
-            LoadPowerUpMenu,
-            NextLevel,
-            LevelSelect
-        }
 
         /// <summary>
         /// Despite its name, this holds the current GameStatus. The game begins on the splash
