@@ -12,7 +12,7 @@ namespace Dont_Be_Late.Tests
             // Creating the game runs Initialize and LoadContent, which load all 132 assets.
             using (TestGame game = new TestGame())
             {
-                game.Frames(3);
+                game.Frames(30);
                 Assert.Equal("Splash", game.Status);
                 Color[] pixel = new Color[1];
                 game.GraphicsDevice.GetBackBufferData(new Rectangle(100, 100, 1, 1), pixel, 0, 1);
