@@ -68,11 +68,7 @@ namespace Dont_Be_Late.Tests
             {
                 game.StartLevel();
                 // The first coin wave has a coin in the player's lane.
-                for (int i = 0; i < 600 && game.Get<int>("iPlayerCoins") == 0; i++)
-                {
-                    game.Player.ShowSheid();
-                    game.Frame(Keys.D2);
-                }
+                game.DriveShieldedUntil(() => game.Get<int>("iPlayerCoins") != 0, 600, Keys.D2);
                 Assert.Equal(1, game.Get<int>("iPlayerCoins"));
                 Assert.Equal(10, game.Get<int>("iPlayerScore"));
 
@@ -103,19 +99,11 @@ namespace Dont_Be_Late.Tests
                 // Level 0's first ammo pickup stands in the bottom lane.
                 game.Frames(60, Keys.Down);
                 PowerUp2 ammo = game.PowerUps[0];
-                for (int i = 0; i < 1000 && game.Player.Ammo == 20; i++)
-                {
-                    game.Player.ShowSheid();
-                    game.Frame(Keys.D2);
-                }
+                game.DriveShieldedUntil(() => game.Player.Ammo != 20, 1000, Keys.D2);
                 Assert.Equal(40, game.Player.Ammo);
                 Assert.False(ammo.IsVisible);
                 Assert.True(ammo.IsActive);
-                for (int i = 0; i < 100 && !ammo.IsVisible; i++)
-                {
-                    game.Player.ShowSheid();
-                    game.Frame(Keys.D2);
-                }
+                game.DriveShieldedUntil(() => ammo.IsVisible, 100, Keys.D2);
                 Assert.True(ammo.IsVisible);
                 Assert.True(ammo.CollisionBox.Left > 1000);
             }
@@ -185,19 +173,11 @@ namespace Dont_Be_Late.Tests
                 Assert.Equal(0, game.Get<int>("iCaughtSpeeding"));
 
                 // Level 1's own trap, passed at rate 8.
-                for (int i = 0; i < 1500 && game.Get<int>("iCaughtSpeeding") == 0; i++)
-                {
-                    game.Player.ShowSheid();
-                    game.Frame(Keys.D2);
-                }
+                game.DriveShieldedUntil(() => game.Get<int>("iCaughtSpeeding") != 0, 1500, Keys.D2);
                 Assert.Equal(1, game.Get<int>("iCaughtSpeeding"));
                 Assert.Equal(Microsoft.Xna.Framework.Audio.SoundState.Playing, game.Get<Microsoft.Xna.Framework.Audio.SoundEffectInstance>("PoliceSirenFX").State);
                 List<EnemyDetails> queue = game.Get<List<EnemyDetails>>("EnemyLevelDetails");
-                for (int i = 0; i < 1500 && !queue.Any(d => d.Parameter1 == Cars.Police_Car); i++)
-                {
-                    game.Player.ShowSheid();
-                    game.Frame(Keys.D2);
-                }
+                game.DriveShieldedUntil(() => queue.Any(d => d.Parameter1 == Cars.Police_Car), 1500, Keys.D2);
                 Assert.Equal(Cars.Police_Car, queue[0].Parameter1);
             }
         }

@@ -114,7 +114,15 @@ namespace Dont_Be_Late.Tests
         /// </summary>
         public void DriveShielded(int iMaxFrames, params Keys[] keys)
         {
-            for (int i = 0; i < iMaxFrames && Get<int>("iProcessEvents") == 1; i++)
+            DriveShieldedUntil(() => Get<int>("iProcessEvents") != 1, iMaxFrames, keys);
+        }
+
+        /// <summary>
+        /// Drives with the shield up until bDone holds or iMaxFrames have passed.
+        /// </summary>
+        public void DriveShieldedUntil(Func<bool> bDone, int iMaxFrames, params Keys[] keys)
+        {
+            for (int i = 0; i < iMaxFrames && !bDone(); i++)
             {
                 Player.ShowSheid();
                 Frame(keys);
