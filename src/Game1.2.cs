@@ -106,7 +106,7 @@ namespace Dont_Be_Late
             Speedo.Enable(true);
             Speedo.Update(0, 180);
 
-            t2dTNT = Content.Load<Texture2D>("Textures\\speedo");
+            t2dTNT = Content.Load<Texture2D>("Textures\\TNT");
 
             for (int i = 0; i < iTotalMaxTNT; i++)
             {

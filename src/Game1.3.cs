@@ -100,7 +100,7 @@ namespace Dont_Be_Late
                 case "3":
                     Coins[0].Generate(0, 315, background2.BackgroundRealWorldPos + iExtraSpace);
                     Coins[1].Generate(500, 575, background2.BackgroundRealWorldPos + iExtraSpace);
-                    Coins[3].Generate(10000, 315, background2.BackgroundRealWorldPos + iExtraSpace);
+                    Coins[3].Generate(1000, 315, background2.BackgroundRealWorldPos + iExtraSpace);
                     Coins[4].Generate(200, 450, background2.BackgroundRealWorldPos + iExtraSpace);
                     Coins[5].Generate(700, 575, background2.BackgroundRealWorldPos + iExtraSpace);
                     break;

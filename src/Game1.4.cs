@@ -1214,7 +1214,7 @@ namespace Dont_Be_Late
                         background2.LoadaScreenOrder(0, 0);
                         background2.LoadaScreenOrder(0, 0);
                         powerUps[14].AddLocation(background2.GetCurrentLength() + 852, 280);
-                        background2.LoadaScreenOrder(12, 0);
+                        background2.LoadaScreenOrder(14, 0);
                         background2.LoadaScreenOrder(15, 0);
                         background2.LoadaScreenOrder(0, 0);
                         background2.LoadaScreenOrder(0, 0);

@@ -102,7 +102,7 @@ namespace Dont_Be_Late
                     AddCarToLevel(9, 570, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
                     AddCarToLevel(9, 430, iTempStartingX);       //police car
-                    iTempStartingX = iStartingX;                        //start off the screen
+                    iTempStartingX = iTempStartingX + 600;
                     AddCarToLevel(9, 295, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
                     AddCarToLevel(9, 295, iTempStartingX);       //police car
@@ -963,6 +963,9 @@ namespace Dont_Be_Late
             iPlayerFreeRoam = 1;
             iAbuttonUp = 0;
             iNewUpgradesAvailable = 0;   //clear off the draw just bought upgrade
+            // Level generation and the damage tables read this value. It is copied from the menu
+            // before any traffic is queued.
+            iLevelSelected = iCurrentMenuLevelSelected;
             //bullets only or bombs only
             if(saveData.UpgradesPurchased[0] == 1)
             {
@@ -988,9 +991,6 @@ namespace Dont_Be_Late
                 iLivesLeft = iLivesLeft + 3;
             }
 
-            // Level generation and the damage tables read this value. It is copied from the menu
-            // before any traffic is queued.
-            iLevelSelected = iCurrentMenuLevelSelected;
             //clear off old enemys that might be floating around rather than just resetting the background
             for (int i = 0; i < iTotalMaxEnemies; i++)
             {

@@ -569,7 +569,7 @@ namespace Dont_Be_Late
                 {
                     for (int e = 0; e < iTotalMaxEnemies; e++)
                     {
-                        if (Enemies[e].IsActive)
+                        if (Enemies[e].IsActive && bullets[b].IsActive)
                         {
                             if (Intersects(bullets[b].BoundingBox, Enemies[e].CollisionBox))
                             {
@@ -598,7 +598,7 @@ namespace Dont_Be_Late
                     // TNT has no health and any bullet destroys it.
                     for (int e = 0; e < iTotalMaxTNT; ++e)
                     {
-                        if (TNT[e].IsActive)
+                        if (TNT[e].IsActive && bullets[b].IsActive)
                         {
                             if (Intersects(bullets[b].BoundingBox, TNT[e].CollisionBox))
                             {
@@ -982,6 +982,10 @@ namespace Dont_Be_Late
               
             }
             catch (IOException)
+            {
+            }
+            // A save that isn't whole XML is skipped like a missing one: the fresh data stays.
+            catch (InvalidOperationException)
             {
             }
             finally

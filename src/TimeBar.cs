@@ -17,6 +17,9 @@ namespace Dont_Be_Late
         private float valueMax;
         private float valueCurrent;
         private bool enabled;
+        // One 1x1 texture for the background and track and one for the fill, made once.
+        private Texture2D backBox;
+        private Texture2D barBox;
         #endregion
 
         #region Properties
@@ -57,6 +60,9 @@ namespace Dont_Be_Late
             this.spriteBatch = spriteBatch;
             this.graphicsDevice = graphicsDevice;
             this.enabled = true;
+            backBox = new Texture2D(graphicsDevice, 1, 1);
+            backBox.SetData(new Color[] { new Color(0, 0, 0, 128) });
+            barBox = new Texture2D(graphicsDevice, 1, 1);
         }
         #endregion
 
@@ -103,8 +109,7 @@ namespace Dont_Be_Late
                     barRectangle.X = (int)position.X;
                     barRectangle.Y = (int)position.Y;
                     Texture2D box;
-                    box = new Texture2D(graphicsDevice, 1, 1);
-                    box.SetData(new Color[] { backColor });
+                    box = backBox;
                     // The track is drawn over the background in the same half-transparent black,
                     // so it comes out darker.
                     spriteBatch.Draw(box, barRectangle, backColor);
@@ -121,8 +126,8 @@ namespace Dont_Be_Late
                     barRectangle.Height = (int)(dimension.Y * 0.7);
                     barRectangle.X = (int)position.X + (int)(dimension.X * 0.025);
                     barRectangle.Y = (int)position.Y + (int)(dimension.Y * 0.15);
-                    // The fill needs its own 1x1 texture in the bar colour.
-                    box = new Texture2D(graphicsDevice, 1, 1);
+                    // The fill has its own 1x1 texture, set to the bar colour.
+                    box = barBox;
                     box.SetData(new Color[] { barColor });
                     spriteBatch.Draw(box, barRectangle, barColor);
                 }
@@ -150,8 +155,7 @@ namespace Dont_Be_Late
                     barRectangle.X = (int)position.X;
                     barRectangle.Y = (int)position.Y;
                     Texture2D box;
-                    box = new Texture2D(graphicsDevice, 1, 1);
-                    box.SetData(new Color[] { backColor });
+                    box = backBox;
                     spriteBatch.Draw(box, barRectangle, backColor);
                     // The track is inset 15% on each side and 2.5% top and bottom.
                     barRectangle.Width = (int)(dimension.X * 0.7);
@@ -166,7 +170,7 @@ namespace Dont_Be_Late
                     // The fill grows upward from the track's bottom. For example, height 200 gives
                     // a 190 track, and at 25% the fill is 47 high and moved down 143.
                     barRectangle.Y = barRectangle.Y + ((int)(dimension.Y * 0.95) - barRectangle.Height);
-                    box = new Texture2D(graphicsDevice, 1, 1);
+                    box = barBox;
                     box.SetData(new Color[] { barColor });
                     spriteBatch.Draw(box, barRectangle, barColor);
                 }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -54,6 +57,12 @@ namespace Dont_Be_Late.Tests
                 fNeedle = speedo.CurrentValue;
                 game.Frame();
                 Assert.Equal(fNeedle - 2f, speedo.CurrentValue);
+
+                // Drawing the HUD's time bar makes no new texture.
+                IList resources = (IList)typeof(GraphicsDevice).GetField("_resources", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.GraphicsDevice);
+                int iResources = resources.Count;
+                game.Frames(60);
+                Assert.Equal(iResources, resources.Count);
 
                 List<EnemyDetails> queue = game.Get<List<EnemyDetails>>("EnemyLevelDetails");
                 Assert.Equal(1, queue[0].Done);

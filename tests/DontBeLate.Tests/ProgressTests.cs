@@ -67,7 +67,7 @@ namespace Dont_Be_Late.Tests
         }
 
         [Fact]
-        public void ASaveWithoutLevelsOrUpgradesLoadsRepaired()
+        public void ASaveWithoutLevelsOrUpgradesLoadsRepairedAndABrokenOneIsSkipped()
         {
             string sFolder = TestGame.NewDataFolder();
             Directory.CreateDirectory(Path.GetDirectoryName(SaveFile(sFolder)));
@@ -80,6 +80,16 @@ namespace Dont_Be_Late.Tests
                 Assert.Equal(1, game.SaveData.UnlockedLevel.Sum());
                 Assert.Equal(1, game.SaveData.UnlockedLevel[0]);
                 Assert.Equal(new int[4], game.SaveData.UpgradesPurchased);
+            }
+
+            // A save cut off part way is skipped, and the fresh data stays.
+            File.WriteAllText(SaveFile(sFolder), "<?xml version=\"1.0\"?><SaveGameData><TotalCoins>7");
+            using (TestGame game = new TestGame(false))
+            {
+                game.ToTitle();
+                Assert.Null(game.Get<SaveGameData>("loadedData"));
+                Assert.Equal(0, game.SaveData.TotalCoins);
+                Assert.Equal(1, game.SaveData.UnlockedLevel[0]);
             }
         }
 
@@ -142,12 +152,15 @@ namespace Dont_Be_Late.Tests
                 Guide.Purchased = true;
                 game.ToTitle();
                 Assert.False(Globals.gamerServices.IsTrialMode);
-                Assert.Equal(1, game.SaveData.UnlockedLevel[3]);
-                for (int i = 0; i < 3; i++)
+                Assert.Equal(1, game.SaveData.UnlockedLevel[4]);
+                // With bombs only bought, the fifth level's bombs do 5 damage.
+                game.SaveData.UpgradesPurchased[0] = 1;
+                for (int i = 0; i < 4; i++)
                     game.MenuKey(Keys.Right);
                 game.Press(Keys.Space);
                 Assert.Equal("TaskScreen", game.Status);
-                Assert.Equal(3, game.Get<int>("iLevelSelected"));
+                Assert.Equal(4, game.Get<int>("iLevelSelected"));
+                Assert.Equal(5, game.Player.BulletDamage);
 
                 // T simulates the trial even for a bought game.
                 game.Press(Keys.Back);

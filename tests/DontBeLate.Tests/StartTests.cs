@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -14,6 +15,8 @@ namespace Dont_Be_Late.Tests
             {
                 game.Frames(30);
                 Assert.Equal("Splash", game.Status);
+                // Asset names ignore case: the TNT's sprite must not be the speedometer's dial.
+                Assert.NotSame(game.Content.Load<Texture2D>("Textures\\Speedo"), game.Get<Texture2D>("t2dTNT"));
                 Color[] pixel = new Color[1];
                 game.GraphicsDevice.GetBackBufferData(new Rectangle(100, 100, 1, 1), pixel, 0, 1);
                 Assert.NotEqual(Color.Black, pixel[0]);
