@@ -32,7 +32,7 @@ namespace Dont_Be_Late
             // in call order and each later call covers earlier ones, so the order of the steps
             // below is the layering and must be kept.
             spriteBatch.Begin();
-            if (iGameStarted == GameStatus.GamePlaying)
+            if (gameStatus == GameStatus.GamePlaying)
             {
                 background2.Draw(spriteBatch);
                 // TNT and TNTExplosions share the index and the bound iTotalMaxTNT, so both arrays
@@ -324,7 +324,7 @@ namespace Dont_Be_Late
                     DrawGameOverScreen(spriteBatch);
                 }
             }
-            else if (iGameStarted == GameStatus.TitleScreen)
+            else if (gameStatus == GameStatus.TitleScreen)
             {
 
                 spriteBatch.Draw(t2dTitleScreen, new Rectangle(0, 0, 1280, 720), Color.White);
@@ -377,7 +377,7 @@ namespace Dont_Be_Late
                 spriteBatch.Draw(t2dMenuLevelSelectGraphic, new Rectangle(iMenuHighlightLocation[iCurrentMenuLevelSelected, 0], iMenuHighlightLocation[iCurrentMenuLevelSelected, 1], 121, 109), Color.White);
 
             }
-            else if (iGameStarted == GameStatus.GamePaused)
+            else if (gameStatus == GameStatus.GamePaused)
             {
                 // The pause screen draws background, not background2, and none of the cars, coins,
                 // TNT or bullets. Only the backdrop, the HUD frame and the three counters show
@@ -394,7 +394,7 @@ namespace Dont_Be_Late
                 spriteBatch.Draw(t2dPauseScreen, new Rectangle(0, 0, 1280, 720), Color.White);
 
             }
-            else if (iGameStarted == GameStatus.Controls)
+            else if (gameStatus == GameStatus.Controls)
             {
                 // Like pause, this shows the backdrop and HUD frame, but without the counters, and
                 // lays the controls picture over them.
@@ -405,7 +405,7 @@ namespace Dont_Be_Late
 
                 spriteBatch.Draw(t2dControlsScreen, new Rectangle(0, 0, 1280, 720), Color.White);
             }
-            else if (iGameStarted == GameStatus.TaskScreen)
+            else if (gameStatus == GameStatus.TaskScreen)
             {
                 // Dialogue lines are drawn at y 130, 160, 190 and 220, 30 pixels apart. Lines a
                 // level does not use are left empty and add nothing on screen.
@@ -800,7 +800,7 @@ namespace Dont_Be_Late
                         break;
                 }
             }
-            else if (iGameStarted == GameStatus.ExitScreen)
+            else if (gameStatus == GameStatus.ExitScreen)
             {
 
                 // The exit screen repeats the menu backdrop and shadows, then lays the exit
@@ -817,7 +817,7 @@ namespace Dont_Be_Late
 
                 spriteBatch.Draw(t2dExitScreen, new Rectangle(0, 0, 1280, 720), Color.White);
             }
-            else if (iGameStarted == GameStatus.Splash)
+            else if (gameStatus == GameStatus.Splash)
             {
                 // Safe mode replaces the splash picture with the controls screen. The blinking
                 // start prompt is drawn in both cases.

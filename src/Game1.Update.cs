@@ -16,7 +16,7 @@ namespace Dont_Be_Late
     {
 
         /// <summary>
-        /// Per-frame state machine driven by iGameStarted. During GamePlaying, iProcessEvents picks
+        /// Per-frame state machine driven by gameStatus. During GamePlaying, iProcessEvents picks
         /// a sub-state: 1 is live play, 0 waits out a death or time-out, and any other value (3
         /// here) is the game-over screen. The save and load steps at the end run every frame,
         /// whatever the state.
@@ -33,7 +33,7 @@ namespace Dont_Be_Late
             int intTime;
             int i, j;
             GamePadState tempstate;
-            if (iGameStarted == Game1.GameStatus.GamePlaying)
+            if (gameStatus == GameStatus.GamePlaying)
             {
                 if (iProcessEvents == 1)
                 {
@@ -79,7 +79,7 @@ namespace Dont_Be_Late
                     {
                         if (gamepadState.IsConnected == false)
                         {
-                            iGameStarted = Game1.GameStatus.GamePaused;
+                            gameStatus = GameStatus.GamePaused;
                             // A pause forced by a lost pad or the Guide sets the latch to 1, so
                             // the next Start press resumes at once.
                             iStartButtonUp = 1;
@@ -95,7 +95,7 @@ namespace Dont_Be_Late
 
                         if (Guide.IsVisible==true)
                         {
-                            iGameStarted = Game1.GameStatus.GamePaused;
+                            gameStatus = GameStatus.GamePaused;
                             iProcessEvents = 0;
                             iStartButtonUp = 1;
                             PlaneFX.Pause();
@@ -118,7 +118,7 @@ namespace Dont_Be_Late
                         if ((keyboardState.IsKeyDown(Keys.Escape) == true) ||
                             (gamepadState.Buttons.Start == ButtonState.Pressed))
                         {
-                            iGameStarted = Game1.GameStatus.GamePaused;
+                            gameStatus = GameStatus.GamePaused;
                             iProcessEvents = 0;
                             // A manual pause sets the latch to 0, so the Start press that paused
                             // must be released before the same press can resume.
@@ -243,7 +243,7 @@ namespace Dont_Be_Late
                             // save is queued. The storage state machine at the end of Update
                             // writes it over the next frames.
                             saveData.TotalCoins += iPlayerCoins;
-                            mode = Game1.SaveLoadMode.Save;
+                            mode = SaveLoadMode.Save;
                             loadedData = null;
                             if (Globals.gamerServices.IsTrialMode == true)
                             {
@@ -264,7 +264,7 @@ namespace Dont_Be_Late
                                 fMenuSelectErrorFXDelayTimer = 0.0f;
                                 // iProcessEvents goes back to 1 so the next game begins in live
                                 // play.
-                                iGameStarted = Game1.GameStatus.TitleScreen;
+                                gameStatus = GameStatus.TitleScreen;
                                 iProcessEvents = 1;
                                 PlaneFX.Stop();
                                 GameMusicLoop.Stop();
@@ -299,7 +299,7 @@ namespace Dont_Be_Late
                             // A negative value adds 0.3 s to the menu's select lockout, so this
                             // same press does not also start a level on the title screen.
                             fMenuSelectErrorFXDelayTimer = -0.3f;
-                            iGameStarted = Game1.GameStatus.TitleScreen;
+                            gameStatus = GameStatus.TitleScreen;
                             iProcessEvents = 1;
                             MenuMusicLoop.Play();
                         }
@@ -313,7 +313,7 @@ namespace Dont_Be_Late
                                 MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                                 Globals.gamerServices.ShowPurchase(CurrentPlayerIndex);
                                 fMenuSelectErrorFXDelayTimer = 0.0f;
-                                iGameStarted = Game1.GameStatus.TitleScreen;
+                                gameStatus = GameStatus.TitleScreen;
                                 iProcessEvents = 1;
                                 MenuMusicLoop.Play();
                             }
@@ -323,7 +323,7 @@ namespace Dont_Be_Late
                 }
 
             }
-            else if (iGameStarted == Game1.GameStatus.TitleScreen)//menu
+            else if (gameStatus == GameStatus.TitleScreen)//menu
             {
                 //floats to scroll through the levels
                 fMenuMoveDelayTimer+= timer;
@@ -391,7 +391,7 @@ namespace Dont_Be_Late
                                     BuyUpgradeSound.Play(1.0f, 0.0f, 0.0f);
                                     saveData.UpgradesPurchased[iPowerUpMenuPos] = 1;
                                     saveData.TotalCoins -= iCoinsForPowerUps[iPowerUpMenuPos];
-                                    mode = Game1.SaveLoadMode.Save;
+                                    mode = SaveLoadMode.Save;
                                     loadedData = null;
                                 }
                                 else//not enough coins
@@ -411,10 +411,10 @@ namespace Dont_Be_Late
                     }
 
                     if ((keyboardState.IsKeyDown(Keys.Y) == true) || (tempstate.Buttons.Y == ButtonState.Pressed))
-                        iGameStarted = Game1.GameStatus.Controls;
+                        gameStatus = GameStatus.Controls;
 
                     if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
-                        iGameStarted = Game1.GameStatus.ExitScreen;
+                        gameStatus = GameStatus.ExitScreen;
 
                     if ((tempstate.Buttons.X == ButtonState.Pressed)&&(Globals.gamerServices.IsTrialMode == true))
                     {
@@ -458,7 +458,7 @@ namespace Dont_Be_Late
                                     BuyUpgradeSound.Play(1.0f, 0.0f, 0.0f);
                                     saveData.UpgradesPurchased[iPowerUpMenuPos] = 1;
                                     saveData.TotalCoins -= iCoinsForPowerUps[iPowerUpMenuPos];
-                                    mode = Game1.SaveLoadMode.Save;
+                                    mode = SaveLoadMode.Save;
                                     loadedData = null;
                                 }
                                 else//not enough coins
@@ -476,10 +476,10 @@ namespace Dont_Be_Late
                     }
 
                     if (tempstate.Buttons.Y == ButtonState.Pressed)
-                        iGameStarted = Game1.GameStatus.Controls;
+                        gameStatus = GameStatus.Controls;
 
                     if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
-                        iGameStarted = Game1.GameStatus.ExitScreen;
+                        gameStatus = GameStatus.ExitScreen;
 
                     if ((tempstate.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
                     {
@@ -519,7 +519,7 @@ namespace Dont_Be_Late
                                     BuyUpgradeSound.Play(1.0f, 0.0f, 0.0f);
                                     saveData.UpgradesPurchased[iPowerUpMenuPos] = 1;
                                     saveData.TotalCoins -= iCoinsForPowerUps[iPowerUpMenuPos];
-                                    mode = Game1.SaveLoadMode.Save;
+                                    mode = SaveLoadMode.Save;
                                     loadedData = null;
                                 }
                                 else//not enough coins
@@ -537,10 +537,10 @@ namespace Dont_Be_Late
                     }
 
                     if (tempstate.Buttons.Y == ButtonState.Pressed)
-                        iGameStarted = Game1.GameStatus.Controls;
+                        gameStatus = GameStatus.Controls;
 
                     if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
-                        iGameStarted = Game1.GameStatus.ExitScreen;
+                        gameStatus = GameStatus.ExitScreen;
 
                     if ((tempstate.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
                     {
@@ -580,7 +580,7 @@ namespace Dont_Be_Late
                                     BuyUpgradeSound.Play(1.0f, 0.0f, 0.0f);
                                     saveData.UpgradesPurchased[iPowerUpMenuPos] = 1;
                                     saveData.TotalCoins -= iCoinsForPowerUps[iPowerUpMenuPos];
-                                    mode = Game1.SaveLoadMode.Save;
+                                    mode = SaveLoadMode.Save;
                                     loadedData = null;
                                 }
                                 else//not enough coins
@@ -598,10 +598,10 @@ namespace Dont_Be_Late
                     }
 
                     if (tempstate.Buttons.Y == ButtonState.Pressed)
-                        iGameStarted = Game1.GameStatus.Controls;
+                        gameStatus = GameStatus.Controls;
 
                     if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
-                        iGameStarted = Game1.GameStatus.ExitScreen;
+                        gameStatus = GameStatus.ExitScreen;
 
                     if ((tempstate.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
                     {
@@ -613,7 +613,7 @@ namespace Dont_Be_Late
             }
             else
             {
-                if (iGameStarted == Game1.GameStatus.GamePaused)
+                if (gameStatus == GameStatus.GamePaused)
                 {
                     if (iStartButtonUp == 0)
                     {
@@ -627,7 +627,7 @@ namespace Dont_Be_Late
                             // Starting the bullet timer at -0.1 adds 0.1 s before it reaches its
                             // threshold after play resumes.
                             fBulletDelayTimer = -0.1f;
-                            iGameStarted = Game1.GameStatus.GamePlaying;
+                            gameStatus = GameStatus.GamePlaying;
                             iProcessEvents = 1;
                             iStartButtonUp = 0;
                             PlaneFX.Resume();
@@ -640,7 +640,7 @@ namespace Dont_Be_Late
                     if ((keyboardState.IsKeyDown(Keys.Back) == true) || (gamepadState.Buttons.B == ButtonState.Pressed))
                     {
                         fSuperBombTimer = 1.5f;
-                        iGameStarted = Game1.GameStatus.GamePlaying;
+                        gameStatus = GameStatus.GamePlaying;
                         iProcessEvents = 1;
                         PlaneFX.Resume();
                         GameMusicLoop.Resume();
@@ -652,18 +652,18 @@ namespace Dont_Be_Late
                     {
                         fMenuMoveDelayTimer = 0.0f;
                         fMenuSelectErrorFXDelayTimer = -0.4f;
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
                 }
 
-                if (iGameStarted == Game1.GameStatus.Controls)
+                if (gameStatus == GameStatus.Controls)
                 {
                     tempstate = GamePad.GetState(PlayerIndex.One);
 
                     if ((keyboardState.IsKeyDown(Keys.Back) == true) || (tempstate.Buttons.B == ButtonState.Pressed))
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
@@ -671,7 +671,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.B == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
@@ -679,7 +679,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.B == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
@@ -687,19 +687,19 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.B == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
                 }
 
-                if (iGameStarted == Game1.GameStatus.ExitScreen)
+                if (gameStatus == GameStatus.ExitScreen)
                 {
                     tempstate = GamePad.GetState(PlayerIndex.One);
 
                     if ((keyboardState.IsKeyDown(Keys.Back) == true) || (tempstate.Buttons.B == ButtonState.Pressed))
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
@@ -712,7 +712,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.B == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
@@ -723,7 +723,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.B == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
@@ -734,20 +734,20 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.B == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
                     if ((keyboardState.IsKeyDown(Keys.Space) == true) || (tempstate.Buttons.A == ButtonState.Pressed))
                             this.Exit();
                 }
-                if (iGameStarted == Game1.GameStatus.Splash)
+                if (gameStatus == GameStatus.Splash)
                 {
                     tempstate = GamePad.GetState(PlayerIndex.One);
 
                     if ((keyboardState.IsKeyDown(Keys.S) == true) || (tempstate.Buttons.Start == ButtonState.Pressed) || (tempstate.Buttons.A == ButtonState.Pressed))
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                     }
 
@@ -755,7 +755,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.Start == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         // Pads Two to Four also set the menu music volume and start it when
                         // leaving the splash screen.
@@ -767,7 +767,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.Start == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         MenuMusicLoop.Volume = 0.4f;
                         MenuMusicLoop.Play();
@@ -777,7 +777,7 @@ namespace Dont_Be_Late
 
                     if (tempstate.Buttons.Start == ButtonState.Pressed)
                     {
-                        iGameStarted = Game1.GameStatus.TitleScreen;
+                        gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         MenuMusicLoop.Volume = 0.4f;
                         MenuMusicLoop.Play();
@@ -785,7 +785,7 @@ namespace Dont_Be_Late
 
                 }
 
-                if (iGameStarted == Game1.GameStatus.TaskScreen)
+                if (gameStatus == GameStatus.TaskScreen)
                 {
                     // The task screen reuses iStartButtonUp as a latch for A, so the press that
                     // chose the level must be released before play starts.
@@ -799,7 +799,7 @@ namespace Dont_Be_Late
                         if (gamepadState.Buttons.A == ButtonState.Pressed)
                         {
                             fBulletDelayTimer = -0.1f;
-                            iGameStarted = Game1.GameStatus.GamePlaying;
+                            gameStatus = GameStatus.GamePlaying;
                             iProcessEvents = 1;
                             iStartButtonUp = 0;
                             GameMusicLoop.Play();
@@ -812,7 +812,7 @@ namespace Dont_Be_Late
                         {
                             fMenuMoveDelayTimer = 0.0f;
                             fMenuSelectErrorFXDelayTimer = -0.4f;
-                            iGameStarted = Game1.GameStatus.TitleScreen;
+                            gameStatus = GameStatus.TitleScreen;
                             MenuMusicLoop.Play(); 
                         }
                     }
@@ -821,7 +821,7 @@ namespace Dont_Be_Late
                     if (keyboardState.IsKeyDown(Keys.S) == true)
                     {
                         fBulletDelayTimer = -0.1f;
-                        iGameStarted = Game1.GameStatus.GamePlaying;
+                        gameStatus = GameStatus.GamePlaying;
                         iProcessEvents = 1;
                         iStartButtonUp = 0;
                         GameMusicLoop.Play();
@@ -835,30 +835,30 @@ namespace Dont_Be_Late
             // to None.
             switch (mode)
             {
-                case Game1.SaveLoadMode.Save:
+                case SaveLoadMode.Save:
                     switch (storageState)
                     {
-                        case Game1.StorageState.NotSaving:
-                            storageState = Game1.StorageState.OpenStorageContainer;
+                        case StorageState.NotSaving:
+                            storageState = StorageState.OpenStorageContainer;
                             break;
-                        case Game1.StorageState.ReadyToUse:
+                        case StorageState.ReadyToUse:
                             SaveDataToDrive();
-                            mode = Game1.SaveLoadMode.None;
+                            mode = SaveLoadMode.None;
                             break;
                         default:
                             UpdateStorage();
                             break;
                     }
                     break;
-                case Game1.SaveLoadMode.Load:
+                case SaveLoadMode.Load:
                     switch (storageState)
                     {
-                        case Game1.StorageState.NotSaving:
-                            storageState = Game1.StorageState.OpenStorageContainer;
+                        case StorageState.NotSaving:
+                            storageState = StorageState.OpenStorageContainer;
                             break;
-                        case Game1.StorageState.ReadyToUse:
+                        case StorageState.ReadyToUse:
                             LoadData();
-                            mode = Game1.SaveLoadMode.None;
+                            mode = SaveLoadMode.None;
                             break;
                         default:
                             UpdateStorage();

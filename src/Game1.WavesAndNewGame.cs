@@ -905,7 +905,7 @@ namespace Dont_Be_Late
         protected void StartNewWave()
         {
             iProcessEvents = 1;     //switch on events
-            iGameStarted = GameStatus.GamePlaying;      //default to game in progress.jump past the menu			            
+            gameStatus = GameStatus.GamePlaying;      //default to game in progress.jump past the menu			            
             iGameWave++;                                // start new wave after death of player
 
             // Every slot up to iMaxBullets is cleared, whether active or not.
@@ -953,7 +953,7 @@ namespace Dont_Be_Late
             background2.BackgroundCarsRealWorldPos = 0;
             TimeRemaining.enable(true);
 
-            iGameStarted = GameStatus.TaskScreen;
+            gameStatus = GameStatus.TaskScreen;
             iGameWave = 0;                  //wave 0 is the 1st played(getting the player into the game)          
             iPlayerScore = 0;
             iPlayerCoins = 0;
@@ -1026,11 +1026,11 @@ namespace Dont_Be_Late
             MenuMusicLoop.Stop();
             PoliceSirenFX.Stop();
 
-            // This last assignment has to come after StartNewWave, which sets iGameStarted to
+            // This last assignment has to come after StartNewWave, which sets gameStatus to
             // GamePlaying. Without it a new game would skip the task screen and go straight into
             // play. The assignment higher up is overwritten by StartNewWave, so this one is the
             // value that holds.
-            iGameStarted = GameStatus.TaskScreen;
+            gameStatus = GameStatus.TaskScreen;
         }
         /// <summary>
         /// This returns damage per shot for the selected level, in bullet mode or bombs only mode.

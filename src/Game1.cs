@@ -436,10 +436,9 @@ namespace Dont_Be_Late
         #region game variables and objects
 
         /// <summary>
-        /// Despite its name, this holds the current GameStatus. The game begins on the splash
-        /// screen.
+        /// The screen the game is on. It begins on the splash screen.
         /// </summary>
-        GameStatus iGameStarted = GameStatus.Splash;
+        GameStatus gameStatus = GameStatus.Splash;
 
         int iGameWave = 0;
 

@@ -187,7 +187,7 @@ namespace Dont_Be_Late.Tests
 
         public string Status
         {
-            get { return Field("iGameStarted").GetValue(this).ToString(); }
+            get { return Field("gameStatus").GetValue(this).ToString(); }
         }
 
         static FieldInfo Field(string sField)
