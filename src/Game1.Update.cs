@@ -29,20 +29,20 @@ namespace Dont_Be_Late
             GamePadState gamepadState = GamePad.GetState(CurrentPlayerIndex);
             // Seconds elapsed this frame. Every delay counter in this method adds it, so all
             // delays are in seconds.
-            float timer = (float)gameTime.ElapsedGameTime.TotalSeconds;
-            int intTime;
-            int i, j;
-            GamePadState tempstate;
+            float seconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
+            int iSecondsLeft;
+            int i;
+            GamePadState menuPadState;
             if (gameStatus == GameStatus.GamePlaying)
             {
                 if (iProcessEvents == 1)
                 {
-                    fBulletDelayTimer += timer;
-                    fSuperBombTimer += timer;
+                    fBulletDelayTimer += seconds;
+                    fSuperBombTimer += seconds;
                     if (fCoinFXrepeatCounter > 0.0f)
-                        fCoinFXrepeatCounter -= timer;
+                        fCoinFXrepeatCounter -= seconds;
 
-                    player.SpeedChangeCount += timer;
+                    player.SpeedChangeCount += seconds;
 
                     // Horizontal input is read only once SpeedChangeCount passes SpeedChangeDelay,
                     // which throttles speed changes.
@@ -51,12 +51,12 @@ namespace Dont_Be_Late
 
                     CheckSpeedo();
 
-                    intTime = gameClockTimer.checkTime(gameTime);
+                    iSecondsLeft = gameClockTimer.checkTime(gameTime);
 
                     // On time-out the game drops into the respawn sub-state with its counter
                     // cleared, so the out-of-time result appears only after the full
                     // fPlayerRespawnTimer.
-                    if ((intTime <= 0) && (iProcessEvents!=0))
+                    if ((iSecondsLeft <= 0) && (iProcessEvents!=0))
                     {
                         iProcessEvents = 0;
                         fPlayerRespawnCount = 0.0f;
@@ -64,7 +64,7 @@ namespace Dont_Be_Late
                     }
                     
                     TimeRemaining.CurrentValue = background2.BackgroundRealWorldPos;
-                    player.VerticalChangeCount += timer;
+                    player.VerticalChangeCount += seconds;
                     
                     // Vertical input is throttled the same way by VerticalChangeDelay.
                     if (player.VerticalChangeCount > player.VerticalChangeDelay)
@@ -194,7 +194,7 @@ namespace Dont_Be_Late
                     CheckPlayerHits();
                     CheckMineHits();
                     CheckCoinHits();
-                    fBoardUpdateDelay += timer;
+                    fBoardUpdateDelay += seconds;
 
                     // The board is redrawn at most once per fBoardUpdateInterval. Setting the
                     // delay to 0 rather than subtracting drops the overshoot.
@@ -214,7 +214,7 @@ namespace Dont_Be_Late
                     if (Explosions[iTotalMaxEnemies + 1].IsActive == true)
                         Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorlPosition);
 
-                    fPlayerRespawnCount += timer;
+                    fPlayerRespawnCount += seconds;
 
                     // Waits fPlayerRespawnTimer seconds before deciding between a respawn and the
                     // end of the run.
@@ -224,15 +224,15 @@ namespace Dont_Be_Late
                         // The clock is read again here because an expired clock must not cost a
                         // life. A value of zero or less ends the run without decrementing
                         // iLivesLeft.
-                        j = gameClockTimer.checkTime(gameTime);//if time out, would make lives -1
+                        iSecondsLeft = gameClockTimer.checkTime(gameTime);//if time out, would make lives -1
 
-                        if ((j > 0)&& (bFailedToCollectEverything==false))
+                        if ((iSecondsLeft > 0)&& (bFailedToCollectEverything==false))
                             iLivesLeft--;
 
                         // The run continues only if a life is left, time remains and
                         // bFailedToCollectEverything is false. Any other case banks the coins and
                         // leaves play.
-                        if ((iLivesLeft > 0)&& (j > 0) && (bFailedToCollectEverything == false))
+                        if ((iLivesLeft > 0)&& (iSecondsLeft > 0) && (bFailedToCollectEverything == false))
                         {
                             PlayerKilled();
                             StartNewWave();
@@ -285,7 +285,7 @@ namespace Dont_Be_Late
                     if (Explosions[iTotalMaxEnemies + 1].IsActive == true) //wait for my explosion to finish before game over screen appears
                         Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorlPosition);
 
-                    fLevelClearDelayTimer += timer;
+                    fLevelClearDelayTimer += seconds;
 
                     // The game-over screen needs Space and A both released before it accepts them,
                     // so a button held from play does not skip the screen.
@@ -326,7 +326,7 @@ namespace Dont_Be_Late
             else if (gameStatus == GameStatus.TitleScreen)//menu
             {
                 //floats to scroll through the levels
-                fMenuMoveDelayTimer+= timer;
+                fMenuMoveDelayTimer+= seconds;
 
                 // Menu movement is checked only once per fMenuMoveDelayTimerEnd, which sets the
                 // scroll rate.
@@ -336,7 +336,7 @@ namespace Dont_Be_Late
                     CheckMenuMovement();
                 }
                 //force delay in select to avoid accidental selections
-                fMenuSelectErrorFXDelayTimer += timer;
+                fMenuSelectErrorFXDelayTimer += seconds;
 
                 // Every select, buy or error resets this timer, so a held button repeats at most
                 // once per fMenuSelectErrorFXTimerEnd.
@@ -346,12 +346,12 @@ namespace Dont_Be_Late
                     if (keyboardState.IsKeyDown(Keys.T) == true) Globals.gamerServices.EnterTrialMode = true;
                     if (keyboardState.IsKeyDown(Keys.R) == true) Globals.gamerServices.EnterTrialMode = false;
 
-                    tempstate = GamePad.GetState(PlayerIndex.One);
+                    menuPadState = GamePad.GetState(PlayerIndex.One);
                     // Cleared on every menu frame that accepts input. Only the Space branch below
                     // sets it back to 1.
                     iKeyboardStartedGame = 0;
 
-                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (tempstate.Buttons.A == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (menuPadState.Buttons.A == ButtonState.Pressed))
                     {
                         if (iPowerUpMenuPos == -1)
                         {
@@ -410,13 +410,13 @@ namespace Dont_Be_Late
                         }
                     }
 
-                    if ((keyboardState.IsKeyDown(Keys.Y) == true) || (tempstate.Buttons.Y == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Y) == true) || (menuPadState.Buttons.Y == ButtonState.Pressed))
                         gameStatus = GameStatus.Controls;
 
-                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (menuPadState.Buttons.Back == ButtonState.Pressed))
                         gameStatus = GameStatus.ExitScreen;
 
-                    if ((tempstate.Buttons.X == ButtonState.Pressed)&&(Globals.gamerServices.IsTrialMode == true))
+                    if ((menuPadState.Buttons.X == ButtonState.Pressed)&&(Globals.gamerServices.IsTrialMode == true))
                     {
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         Globals.gamerServices.ShowPurchase(PlayerIndex.One);
@@ -427,9 +427,9 @@ namespace Dont_Be_Late
 
                     // Pads Two to Four repeat the pad One logic without the Space or Y keys. Keep
                     // the four blocks in step when changing menu rules.
-                    tempstate = GamePad.GetState(PlayerIndex.Two);
+                    menuPadState = GamePad.GetState(PlayerIndex.Two);
 
-                    if (tempstate.Buttons.A == ButtonState.Pressed)
+                    if (menuPadState.Buttons.A == ButtonState.Pressed)
                     {
                         if (iPowerUpMenuPos == -1)
                         {
@@ -475,22 +475,22 @@ namespace Dont_Be_Late
                         }
                     }
 
-                    if (tempstate.Buttons.Y == ButtonState.Pressed)
+                    if (menuPadState.Buttons.Y == ButtonState.Pressed)
                         gameStatus = GameStatus.Controls;
 
-                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (menuPadState.Buttons.Back == ButtonState.Pressed))
                         gameStatus = GameStatus.ExitScreen;
 
-                    if ((tempstate.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
+                    if ((menuPadState.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
                     {
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         Globals.gamerServices.ShowPurchase(PlayerIndex.Two);
                         fMenuSelectErrorFXDelayTimer =-2.0f;
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Three);
+                    menuPadState = GamePad.GetState(PlayerIndex.Three);
 
-                    if (tempstate.Buttons.A == ButtonState.Pressed)
+                    if (menuPadState.Buttons.A == ButtonState.Pressed)
                     {
                         if (iPowerUpMenuPos == -1)
                         {
@@ -536,22 +536,22 @@ namespace Dont_Be_Late
                         }
                     }
 
-                    if (tempstate.Buttons.Y == ButtonState.Pressed)
+                    if (menuPadState.Buttons.Y == ButtonState.Pressed)
                         gameStatus = GameStatus.Controls;
 
-                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (menuPadState.Buttons.Back == ButtonState.Pressed))
                         gameStatus = GameStatus.ExitScreen;
 
-                    if ((tempstate.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
+                    if ((menuPadState.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
                     {
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         Globals.gamerServices.ShowPurchase(PlayerIndex.Three);
                         fMenuSelectErrorFXDelayTimer = -2.0f;
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Four);
+                    menuPadState = GamePad.GetState(PlayerIndex.Four);
 
-                    if (tempstate.Buttons.A == ButtonState.Pressed)
+                    if (menuPadState.Buttons.A == ButtonState.Pressed)
                     {
                         if (iPowerUpMenuPos == -1)
                         {
@@ -597,13 +597,13 @@ namespace Dont_Be_Late
                         }
                     }
 
-                    if (tempstate.Buttons.Y == ButtonState.Pressed)
+                    if (menuPadState.Buttons.Y == ButtonState.Pressed)
                         gameStatus = GameStatus.Controls;
 
-                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (tempstate.Buttons.Back == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Q) == true) || (menuPadState.Buttons.Back == ButtonState.Pressed))
                         gameStatus = GameStatus.ExitScreen;
 
-                    if ((tempstate.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
+                    if ((menuPadState.Buttons.X == ButtonState.Pressed) && (Globals.gamerServices.IsTrialMode == true))
                     {
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                         Globals.gamerServices.ShowPurchase(PlayerIndex.Four);
@@ -659,33 +659,33 @@ namespace Dont_Be_Late
 
                 if (gameStatus == GameStatus.Controls)
                 {
-                    tempstate = GamePad.GetState(PlayerIndex.One);
+                    menuPadState = GamePad.GetState(PlayerIndex.One);
 
-                    if ((keyboardState.IsKeyDown(Keys.Back) == true) || (tempstate.Buttons.B == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Back) == true) || (menuPadState.Buttons.B == ButtonState.Pressed))
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Two);
+                    menuPadState = GamePad.GetState(PlayerIndex.Two);
 
-                    if (tempstate.Buttons.B == ButtonState.Pressed)
+                    if (menuPadState.Buttons.B == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Three);
+                    menuPadState = GamePad.GetState(PlayerIndex.Three);
 
-                    if (tempstate.Buttons.B == ButtonState.Pressed)
+                    if (menuPadState.Buttons.B == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Four);
+                    menuPadState = GamePad.GetState(PlayerIndex.Four);
 
-                    if (tempstate.Buttons.B == ButtonState.Pressed)
+                    if (menuPadState.Buttons.B == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
@@ -695,9 +695,9 @@ namespace Dont_Be_Late
 
                 if (gameStatus == GameStatus.ExitScreen)
                 {
-                    tempstate = GamePad.GetState(PlayerIndex.One);
+                    menuPadState = GamePad.GetState(PlayerIndex.One);
 
-                    if ((keyboardState.IsKeyDown(Keys.Back) == true) || (tempstate.Buttons.B == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Back) == true) || (menuPadState.Buttons.B == ButtonState.Pressed))
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
@@ -705,55 +705,55 @@ namespace Dont_Be_Late
 
                     // Space exits from this screen. Each pad block checks it again, so any one of
                     // them ends the game.
-                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (tempstate.Buttons.A == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (menuPadState.Buttons.A == ButtonState.Pressed))
                         this.Exit();
 
-                    tempstate = GamePad.GetState(PlayerIndex.Two);
+                    menuPadState = GamePad.GetState(PlayerIndex.Two);
 
-                    if (tempstate.Buttons.B == ButtonState.Pressed)
+                    if (menuPadState.Buttons.B == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
-                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (tempstate.Buttons.A == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (menuPadState.Buttons.A == ButtonState.Pressed))
                             this.Exit();
 
-                    tempstate = GamePad.GetState(PlayerIndex.Three);
+                    menuPadState = GamePad.GetState(PlayerIndex.Three);
 
-                    if (tempstate.Buttons.B == ButtonState.Pressed)
+                    if (menuPadState.Buttons.B == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
-                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (tempstate.Buttons.A == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (menuPadState.Buttons.A == ButtonState.Pressed))
                             this.Exit();
 
-                    tempstate = GamePad.GetState(PlayerIndex.Four);
+                    menuPadState = GamePad.GetState(PlayerIndex.Four);
 
-                    if (tempstate.Buttons.B == ButtonState.Pressed)
+                    if (menuPadState.Buttons.B == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuMusicLoop.Play();
                     }
 
-                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (tempstate.Buttons.A == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.Space) == true) || (menuPadState.Buttons.A == ButtonState.Pressed))
                             this.Exit();
                 }
                 if (gameStatus == GameStatus.Splash)
                 {
-                    tempstate = GamePad.GetState(PlayerIndex.One);
+                    menuPadState = GamePad.GetState(PlayerIndex.One);
 
-                    if ((keyboardState.IsKeyDown(Keys.S) == true) || (tempstate.Buttons.Start == ButtonState.Pressed) || (tempstate.Buttons.A == ButtonState.Pressed))
+                    if ((keyboardState.IsKeyDown(Keys.S) == true) || (menuPadState.Buttons.Start == ButtonState.Pressed) || (menuPadState.Buttons.A == ButtonState.Pressed))
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Two);
+                    menuPadState = GamePad.GetState(PlayerIndex.Two);
 
-                    if (tempstate.Buttons.Start == ButtonState.Pressed)
+                    if (menuPadState.Buttons.Start == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
@@ -763,9 +763,9 @@ namespace Dont_Be_Late
                         MenuMusicLoop.Play();
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Three);
+                    menuPadState = GamePad.GetState(PlayerIndex.Three);
 
-                    if (tempstate.Buttons.Start == ButtonState.Pressed)
+                    if (menuPadState.Buttons.Start == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
@@ -773,9 +773,9 @@ namespace Dont_Be_Late
                         MenuMusicLoop.Play();
                     }
 
-                    tempstate = GamePad.GetState(PlayerIndex.Four);
+                    menuPadState = GamePad.GetState(PlayerIndex.Four);
 
-                    if (tempstate.Buttons.Start == ButtonState.Pressed)
+                    if (menuPadState.Buttons.Start == ButtonState.Pressed)
                     {
                         gameStatus = GameStatus.TitleScreen;
                         MenuSelectSound.Play(1.0f, 0.0f, 0.0f);
