@@ -11,7 +11,7 @@ namespace Dont_Be_Late
         public int Xangle;
         public int Yangle;
         public float Speed;
-        public int Parameter1;
+        public int CarType;
         /// <summary>
         /// 1 once the car has been spawned.
         /// </summary>

@@ -22,7 +22,7 @@ namespace Dont_Be_Late
 			
 			int i = EnemyLevelDetails.Count - 1;
 			// EnemyType is 0 for every entry made here. The kind of car, including the speed trap
-			// (10) and the armoured car (11), is told apart only by Parameter1.
+			// (10) and the armoured car (11), is told apart only by CarType.
 			EnemyLevelDetails[i].EnemyType = 0;
 			EnemyLevelDetails[i].StartingX = iX;
 			// The lane argument is stored as the Y coordinate, so callers pass a screen position
@@ -33,7 +33,7 @@ namespace Dont_Be_Late
 			EnemyLevelDetails[i].Xangle = -30;
 			EnemyLevelDetails[i].Yangle = 0;
 			EnemyLevelDetails[i].Speed = 0.0f;
-			EnemyLevelDetails[i].Parameter1 = iCar;
+			EnemyLevelDetails[i].CarType = iCar;
 		}
 		
 		/// <summary>
@@ -67,25 +67,25 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 900;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 900;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 900;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 900;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 900;
-					AddCarToLevel( 3, 295, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 900;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 900;
-					AddCarToLevel( 4, 295, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Top, iX );
 					iX += 900;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 900;
-					AddCarToLevel( 6, 570, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Bottom, iX );
 					break;
 				}
 			// Level 1 has thirteen cars 800 apart, the last at iStartingX + 9600. The speed trap
@@ -95,41 +95,41 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 800;
-					AddCarToLevel( 5, 570, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 800;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 800;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 800;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 800;
-					AddCarToLevel( 3, 295, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 800;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 800;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 800;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 800;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 800;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 800;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 800;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 800;
 					
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					break;
 				}
 			// From level 2 on, each level has a fixed run 700 apart, then an armoured car 600
@@ -140,100 +140,100 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 4, 295, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
 					// Car 8 is placed at Y 400 in every level, never at 430 like the other cars in
 					// the middle lane.
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					break;
 				}
 			case 3:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 4, 570, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 
 					// Unlike level 2, an extra car comes 500 after the previous one. This pushes
 					// the trap to iStartingX + 10900 and the last car to + 12400.
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					break;
 				}
 			// Level 4 has fourteen fixed cars, the last at iStartingX + 9100. The armoured car is
@@ -242,102 +242,102 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 570, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 5:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 4, 570, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 2, 430, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Middle, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			// Levels 6, 9, 12, 14, 15, 17 and 19 have identical layouts. Changing one of them does
@@ -346,50 +346,50 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			// Levels 7 and 10 have identical layouts, with fifteen fixed cars including two of
@@ -399,53 +399,53 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 4, 570, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			// Levels 8, 11 and 13 have identical layouts.
@@ -453,39 +453,39 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					// A second armoured car comes 600 after the car that follows the first one.
 					// This puts the first armoured car at iStartingX + 9700, the second at + 11000
@@ -497,157 +497,157 @@ namespace Dont_Be_Late
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 9:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 10:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 4, 570, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 11:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
@@ -656,103 +656,103 @@ namespace Dont_Be_Late
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 12:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 13:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
@@ -761,115 +761,115 @@ namespace Dont_Be_Late
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 14:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 15:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			// Levels 16 and 18 have identical layouts. Only ten fixed cars come before the
@@ -878,103 +878,103 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );					
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );					
 
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					// The trap lands at iStartingX + 11100, and the four closing cars end at +
 					// 13100.
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 17:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			// This layout matches level 16 entry for entry.
@@ -982,101 +982,101 @@ namespace Dont_Be_Late
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );					
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );					
 
 					iX += 600;
 					GenerateRandomArmouredCar( iX );					
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			case 19:
 				{
 					iX = iStartingX;
 					
-					AddCarToLevel( 0, 295, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 2, 570, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 1, 430, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 8, 400, iX );
+					AddCarToLevel( Cars.Campervan, CarPosition.Campervan_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 570, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 1, 295, iX );
+					AddCarToLevel( Cars.Orange_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 700;
-					AddCarToLevel( 5, 430, iX );
+					AddCarToLevel( Cars.Yellow_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					iX += 700;
-					AddCarToLevel( 7, 430, iX );
+					AddCarToLevel( Cars.Brown_Clio, CarPosition.Clio_Middle, iX );
 					iX += 700;
-					AddCarToLevel( 0, 570, iX );
+					AddCarToLevel( Cars.Brown_Dodge, CarPosition.Dodge_Bottom, iX );
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 					
 					iX += 600;
 					GenerateRandomArmouredCar( iX );
 					
 					iX += 700;
-					AddCarToLevel( 6, 295, iX );
+					AddCarToLevel( Cars.Red_Clio, CarPosition.Clio_Top, iX );
 
 					iX += 700;
 					GenerateRandomSpeedTrap( iX );
 					
 					iX += 500;
-					AddCarToLevel( 3, 430, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 2, 295, iX );
+					AddCarToLevel( Cars.Red_Dodge, CarPosition.Dodge_Top, iX );
 					iX += 500;
-					AddCarToLevel( 4, 430, iX );
+					AddCarToLevel( Cars.Orange_Clio, CarPosition.Clio_Middle, iX );
 					iX += 500;
-					AddCarToLevel( 3, 570, iX );
+					AddCarToLevel( Cars.Yellow_Dodge, CarPosition.Dodge_Bottom, iX );
 					break;
 				}
 			}
@@ -1094,13 +1094,13 @@ namespace Dont_Be_Late
 			switch( iLane )
 			{
 			case 0:
-				AddCarToLevel( 11, 275, iStartingX ); // armoured car
+				AddCarToLevel( Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iStartingX ); // armoured car
 				break;
 			case 1:
-				AddCarToLevel( 11, 400, iStartingX ); // armoured car
+				AddCarToLevel( Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iStartingX ); // armoured car
 				break;
 			case 2:
-				AddCarToLevel( 11, 540, iStartingX ); // armoured car
+				AddCarToLevel( Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iStartingX ); // armoured car
 				break;
 			}
 		}
@@ -1116,13 +1116,13 @@ namespace Dont_Be_Late
 			switch( iLane )
 			{
 			case 0:
-				AddCarToLevel( 10, 295, iStartingX ); // speed trap
+				AddCarToLevel( Cars.Police_Car_Speedtrap, CarPosition.Police_Car_Top, iStartingX ); // speed trap
 				break;
 			case 1:
-				AddCarToLevel( 10, 430, iStartingX ); // speed trap
+				AddCarToLevel( Cars.Police_Car_Speedtrap, CarPosition.Police_Car_Middle, iStartingX ); // speed trap
 				break;
 			case 2:
-				AddCarToLevel( 10, 570, iStartingX ); // speed trap
+				AddCarToLevel( Cars.Police_Car_Speedtrap, CarPosition.Police_Car_Bottom, iStartingX ); // speed trap
 				break;
 			}
 		}

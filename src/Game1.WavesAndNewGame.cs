@@ -34,21 +34,21 @@ namespace Dont_Be_Late
 
                 case 1:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     // Cars are 600 apart, with a 700 gap in some later levels. For case 1 with
                     // iStartingX at 10000, the seven cars sit at 10000 to 13600.
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     // Ordinary traffic resumes 800 after the last police car. In the example above
                     // it starts at 14400.
@@ -57,398 +57,398 @@ namespace Dont_Be_Late
  
                 case 2:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 3:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 4:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 5:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 6:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 7:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     // This wider 700 gap appears from level 7 on, where three armoured cars run
                     // close together.
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 8:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 9:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 10:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 11:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 12:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 13:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 14:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 15:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 16:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 17:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 18:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
 
                 case 19:     //medium speed police cars
                     iTempStartingX = iStartingX;                        //start off the screen
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 570, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Bottom, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 295, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Top, iTempStartingX);       //police car
                     iTempStartingX = iTempStartingX + 700;
-                    AddCarToLevel(11, 400, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Middle, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 275, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Top, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(11, 540, iTempStartingX);       //Armoured Police
+                    AddCarToLevel(Cars.Armoured_Police, CarPosition.Armoured_Police_Bottom, iTempStartingX);       //Armoured Police
                     iTempStartingX = iTempStartingX + 600;
-                    AddCarToLevel(9, 430, iTempStartingX);       //police car
+                    AddCarToLevel(Cars.Police_Car, CarPosition.Police_Car_Middle, iTempStartingX);       //police car
 
                     GenerateLevelDetails(iTempStartingX + 800, 0);  //generate the next set of level details
                     break;
@@ -1285,79 +1285,79 @@ namespace Dont_Be_Late
                                         // call.
                                         if (Enemies[iFreeEnemy].IsActive == false)
                                         {
-                                            // A Parameter1 outside 0 to 11 creates no new Enemy.
+                                            // A CarType outside 0 to 11 creates no new Enemy.
                                             // Generate below then runs on whatever object is
                                             // already in the free slot.
-                                            switch (EnemyLevelDetails[i].Parameter1)    //car type
+                                            switch (EnemyLevelDetails[i].CarType)    //car type
                                             {
-                                                case 0:        //Dodge Brown
+                                                case Cars.Brown_Dodge:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dDodgeBrown, 0,
                                                                                         0, 243, 70, 3);
                                                         break;
                                                     }
-                                                case 1:        //Dodge Orange
+                                                case Cars.Orange_Dodge:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dDodgeOrange, 0,
                                                                                         0, 243, 70, 3);
                                                         break;
                                                     }
-                                                case 2:        //Dodge Red
+                                                case Cars.Red_Dodge:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dDodgeRed, 0,
                                                                                         0, 243, 70, 3);
                                                         break;
                                                     }
-                                                case 3:        //Dodge Yellow
+                                                case Cars.Yellow_Dodge:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dDodgeYellow, 0,
                                                                                         0, 243, 70, 3);
                                                         break;
                                                     }
-                                                case 4:        //Clio Orange
+                                                case Cars.Orange_Clio:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dClioOrange, 0,
                                                                                         0, 192, 73, 3);
                                                         break;
                                                     }
-                                                case 5:        //Clio Yellow
+                                                case Cars.Yellow_Clio:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dClioYellow, 0,
                                                                                         0, 192, 73, 3);
                                                         break;
                                                     }
-                                                case 6:        //Clio Red
+                                                case Cars.Red_Clio:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dClioRed, 0,
                                                                                         0, 192, 73, 3);
                                                         break;
                                                     }
-                                                case 7:        //Clio Brown
+                                                case Cars.Brown_Clio:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dClioBrown, 0,
                                                                                         0, 192, 73, 3);
                                                         break;
                                                     }
-                                                case 8:        //Camper Van
+                                                case Cars.Campervan:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dCamperVan, 0,
                                                                                         0, 277, 131, 3);
                                                         break;
                                                     }
-                                                case 9:        //Police Car
+                                                case Cars.Police_Car:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dPoliceCar, 0,
                                                                                         0, 227, 85, 3);
                                                         break;
                                                     }
-                                                case 10:        //Police Car Speed Trap
+                                                case Cars.Police_Car_Speedtrap:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dPoliceCarSpeedTrap,
                                                                    0, 0, 227, 85, 3);
                                                         Enemies[iFreeEnemy].SpeedTrapGraphic(t2dSpeedTrap);
                                                         break;
                                                     }
-                                                case 11:        //Armoured Police
+                                                case Cars.Armoured_Police:
                                                     {
                                                         Enemies[iFreeEnemy] = new Enemy(t2dArmouredPolice, 0, 0, 277, 131, 3);
                                                         Enemies[iFreeEnemy].HealthGraphic(t2dHealth);

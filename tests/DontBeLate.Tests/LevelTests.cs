@@ -186,8 +186,8 @@ namespace Dont_Be_Late.Tests
                 Assert.Equal(1, game.Get<int>("iCaughtSpeeding"));
                 Assert.Equal(Microsoft.Xna.Framework.Audio.SoundState.Playing, game.Get<Microsoft.Xna.Framework.Audio.SoundEffectInstance>("PoliceSirenFX").State);
                 List<EnemyDetails> queue = game.Get<List<EnemyDetails>>("EnemyLevelDetails");
-                game.DriveShieldedUntil(() => queue.Any(d => d.Parameter1 == Cars.Police_Car), 1500, Keys.D2);
-                Assert.Equal(Cars.Police_Car, queue[0].Parameter1);
+                game.DriveShieldedUntil(() => queue.Any(d => d.CarType == Cars.Police_Car), 1500, Keys.D2);
+                Assert.Equal(Cars.Police_Car, queue[0].CarType);
             }
         }
 
