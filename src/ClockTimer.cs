@@ -18,7 +18,7 @@ namespace Dont_Be_Late
         /// <summary>
         /// Whole seconds left at the last check.
         /// </summary>
-        public int remaingTime
+        public int remainingTime
         {
             get { return iSecondsLeft; }
         }

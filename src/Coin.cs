@@ -61,9 +61,9 @@ namespace Dont_Be_Late
         }
         
         /// <summary>
-        /// Gets or sets the real world posiiton of this Coin
+        /// Gets or sets the real world position of this Coin
         /// </summary>
-        public int RealWorldPosiiton
+        public int RealWorldPosition
         {
             get { return iRealWorldLocation; }
             set { iRealWorldLocation = value; }

@@ -150,9 +150,9 @@ namespace Dont_Be_Late
         }
         
         /// <summary>
-        /// Gets or sets the real world posiiton of this enemy
+        /// Gets or sets the real world position of this enemy
         /// </summary>
-        public int RealWorldPosiiton
+        public int RealWorldPosition
         {
             get { return iRealWorldLocation; }
             set { iRealWorldLocation = value; }

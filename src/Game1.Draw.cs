@@ -41,12 +41,12 @@ namespace Dont_Be_Late
                 {
                     if (TNT[i].IsActive)
                     {
-                        TNT[i].Draw(spriteBatch, iRealWorlPosition);
+                        TNT[i].Draw(spriteBatch, iRealWorldPosition);
                     }
 
                     if (TNTExplosions[i].IsActive)
                     {
-                        TNTExplosions[i].Draw(spriteBatch, iRealWorlPosition);
+                        TNTExplosions[i].Draw(spriteBatch, iRealWorldPosition);
                     }
                 }
 
@@ -57,7 +57,7 @@ namespace Dont_Be_Late
                         // Coins and power-ups are positioned from background's layer-5 offset
                         // together with background2's real-world position. Enemies use the
                         // separate cars position and the player's scroll rate, and TNT uses
-                        // iRealWorlPosition, so each kind keeps its own coordinate inputs.
+                        // iRealWorldPosition, so each kind keeps its own coordinate inputs.
                         Coins[i].Draw(spriteBatch, background.Layer5Offset, background2.BackgroundRealWorldPos);
                     }
                 }
@@ -101,10 +101,10 @@ namespace Dont_Be_Late
                 // Explosions has one slot beyond the enemies. Index iTotalMaxEnemies is never
                 // reached by the enemy loop above and holds the larger crash explosion, so the
                 // array needs at least iTotalMaxEnemies + 1 entries. It is placed with
-                // iRealWorlPosition, like the TNT, not with the cars' position.
+                // iRealWorldPosition, like the TNT, not with the cars' position.
                 if (Explosions[iTotalMaxEnemies].IsActive)//Bigger explosions for collisions with cars and buildings.
                 {
-                    Explosions[iTotalMaxEnemies].Draw(spriteBatch, iRealWorlPosition);
+                    Explosions[iTotalMaxEnemies].Draw(spriteBatch, iRealWorldPosition);
                 }
                 //The level layers move at a slower speed, so the pixels are scrolled - I need to draw backwards to make sure the cars are on top.
                 background.DrawFrontLayer(spriteBatch);
@@ -268,14 +268,14 @@ namespace Dont_Be_Late
                 spriteBatch.DrawString(clockFont, ConvertToTime(), new Vector2(900, 620), Color.White);
                 // The large countdown number appears only while remaining time is below 6, that is
                 // from 5 down.
-                if (gameClockTimer.remaingTime < 6)
+                if (gameClockTimer.remainingTime < 6)
                 {
                     // Milliseconds is the 0 to 999 part of the elapsed game time. The number shows
                     // during the first 500 ms of each second and hides for the rest, blinking once
                     // per second.
                     if (gameTime.TotalGameTime.Milliseconds % 1000 < 500)
                     {
-                        spriteBatch.DrawString(FinalCountDownFont, gameClockTimer.remaingTime.ToString(), new Vector2(1030, 400), Color.White);
+                        spriteBatch.DrawString(FinalCountDownFont, gameClockTimer.remainingTime.ToString(), new Vector2(1030, 400), Color.White);
                     }
                 }
                 spriteBatch.Draw(t2dMiniCoin, new Rectangle(902, 596, 20, 20), Color.White * 0.4f);
@@ -334,12 +334,12 @@ namespace Dont_Be_Late
                 {
                     spriteBatch.Draw(t2dGirlFriendShadow, new Rectangle(965, 97, 122, 441), Color.Black);
                 }
-                int iHeighShadow = WorkOutShadowProgress();
+                int iHeightShadow = WorkOutShadowProgress();
                 // The source rectangle has the same height as the destination, so the texture is
-                // cropped from the top rather than scaled. For example, iHeighShadow = 200 draws
+                // cropped from the top rather than scaled. For example, iHeightShadow = 200 draws
                 // the top 200 pixels of the shadow from y 97 to y 297, and a height of 0 draws
                 // nothing.
-                spriteBatch.Draw(t2dGirlFriendShadow, new Rectangle(965, 97, 122, iHeighShadow), new Rectangle(0, 0, 122, iHeighShadow), Color.Black);
+                spriteBatch.Draw(t2dGirlFriendShadow, new Rectangle(965, 97, 122, iHeightShadow), new Rectangle(0, 0, 122, iHeightShadow), Color.Black);
 
 
 
@@ -811,8 +811,8 @@ namespace Dont_Be_Late
                     spriteBatch.Draw(t2dGirlFriendShadow, new Rectangle(965, 97, 122, 441), Color.Black);
                 }
 
-                int iHeighShadow = WorkOutShadowProgress();
-                spriteBatch.Draw(t2dGirlFriendShadow, new Rectangle(965, 97, 122, iHeighShadow), new Rectangle(0, 0, 122, iHeighShadow), Color.Black);
+                int iHeightShadow = WorkOutShadowProgress();
+                spriteBatch.Draw(t2dGirlFriendShadow, new Rectangle(965, 97, 122, iHeightShadow), new Rectangle(0, 0, 122, iHeightShadow), Color.Black);
 
 
                 spriteBatch.Draw(t2dExitScreen, new Rectangle(0, 0, 1280, 720), Color.White);

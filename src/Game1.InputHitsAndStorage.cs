@@ -73,19 +73,19 @@ namespace Dont_Be_Late
         protected void SetMinePattern(int iRow, string sPattern)
         {
         }
-        protected void SetSheildBeforeMine(int iRow)
+        protected void SetShieldBeforeMine(int iRow)
         {
-            int iSheildOffset = 2800;
-            int sheildLane = iRow * 80;
-            int verticalSheild = 0;  //ignore vertical lanes
+            int iShieldOffset = 2800;
+            int shieldLane = iRow * 80;
+            int verticalShield = 0;  //ignore vertical lanes
             // Nothing is placed once the world position reaches 50000.
-            if (iRealWorlPosition < 50000)  // dont keep giving sheilds at the end
+            if (iRealWorldPosition < 50000)  // dont keep giving shields at the end
             {
                 // This places powerUps[0], the slot that CheckPlayerHits treats as ammo. It sits
                 // one lane below the row (row 2 gives Y 240) and 2800 world units ahead of the
                 // current position.
-                powerUps[0].Generate(verticalSheild, sheildLane + 80,
-                    iRealWorlPosition + iSheildOffset);
+                powerUps[0].Generate(verticalShield, shieldLane + 80,
+                    iRealWorldPosition + iShieldOffset);
             }
             return;
         }
@@ -375,7 +375,7 @@ namespace Dont_Be_Late
             iWrongWayCount = 0;
             // World position gains 3 * rate + 1 per frame, for example 16 at rate 5. Spawn
             // distances elsewhere are measured against this value.
-            iRealWorlPosition += player.ScrollRate * 3 + 1;
+            iRealWorldPosition += player.ScrollRate * 3 + 1;
             if (background2.BackgroundRealWorldPos > iNextCoinWave)
                 GenerateCoinLetters();
             if (iDisableLeftDirection > 0)
@@ -428,7 +428,7 @@ namespace Dont_Be_Late
                 if (!MineExplosions[i].IsActive)
                 {
                     // X arrives in screen space and is shifted into world space here.
-                    MineExplosions[i].Activate(X + iRealWorlPosition, Y);
+                    MineExplosions[i].Activate(X + iRealWorldPosition, Y);
                     ExplosionSounds[rndGen.Next(0, iMaxExplosionSounds)].Play(1f, 0f, 0f);
                     break;
                 }
@@ -495,7 +495,7 @@ namespace Dont_Be_Late
             bigBoss.Health -= iDamage;
             if (bigBoss.Health <= 0)
             {
-                Explosions[iTotalMaxEnemies + 1].Activate(bigBoss.X + 100 + iRealWorlPosition, bigBoss.Y);
+                Explosions[iTotalMaxEnemies + 1].Activate(bigBoss.X + 100 + iRealWorldPosition, bigBoss.Y);
                 bigBoss.Deactivate();
                 iPlayerScore += 200;
                 ExplosionSounds[rndGen.Next(0, iMaxExplosionSounds)].Play(1f, 0, 0);
@@ -617,7 +617,7 @@ namespace Dont_Be_Late
             iDisableLeftDirection = 0;
             // The explosion slot just past the enemies is reserved for the player, and its X is
             // given in world space.
-            Explosions[iTotalMaxEnemies].Activate(iRealWorlPosition + player.X + 98, player.Y - 16);
+            Explosions[iTotalMaxEnemies].Activate(iRealWorldPosition + player.X + 98, player.Y - 16);
             fPlayerRespawnCount = 0f;
             PlaneFX.Stop();
             GameMusicLoop.Stop();
@@ -628,7 +628,7 @@ namespace Dont_Be_Late
             for (int e = 0; e < iTotalMaxEnemies; e++)
             {
                 // The shield only skips enemy car collisions; TNT below still destroys the player.
-                if (!player.SheildOn)
+                if (!player.ShieldOn)
                 {
                     if (Enemies[e].IsActive)
                     {
@@ -775,26 +775,26 @@ namespace Dont_Be_Late
         }
         protected void GeneratePowerup2()
         {
-            List<int> indexTypes = new List<int>();
-            int itemsToGenerate;
-            for (itemsToGenerate = 0; itemsToGenerate < iMaxPowerups; ++itemsToGenerate)
-                if (!powerUps[itemsToGenerate].IsActive)
-                    indexTypes.Add(itemsToGenerate);
-            int iMaxLoops = indexTypes.Count;
-            int iTernRandom, iCurrentCountRandom;
-            int iCurrentFind = iRealWorlPosition + 3000;
+            List<int> inactivePowerUps = new List<int>();
+            int iPowerUp;
+            for (iPowerUp = 0; iPowerUp < iMaxPowerups; ++iPowerUp)
+                if (!powerUps[iPowerUp].IsActive)
+                    inactivePowerUps.Add(iPowerUp);
+            int iMaxLoops = inactivePowerUps.Count;
+            int iRandomPick, iGap;
+            int iNextLocation = iRealWorldPosition + 3000;
             for (int i = 0; i < iMaxLoops; ++i)
             {
                 // Indexes are drawn with replacement from the inactive list, and there are as many
                 // draws as there were inactive powerups.
-                iTernRandom = rndGen.Next(0, indexTypes.Count);
+                iRandomPick = rndGen.Next(0, inactivePowerUps.Count);
                 // Gaps are 3000 to 9999 (the upper bound is exclusive) and accumulate. The first
                 // item lands 6000 to 12999 ahead of the current position.
-                iCurrentCountRandom = rndGen.Next(3000, 10000);
+                iGap = rndGen.Next(3000, 10000);
                 // Y is in the range 30 to 499.
-                powerUps[indexTypes[iTernRandom]].Generate(0, rndGen.Next(30, 500),
-                    iCurrentFind + iCurrentCountRandom);
-                iCurrentFind += iCurrentCountRandom;
+                powerUps[inactivePowerUps[iRandomPick]].Generate(0, rndGen.Next(30, 500),
+                    iNextLocation + iGap);
+                iNextLocation += iGap;
 
             }
         }

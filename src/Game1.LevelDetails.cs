@@ -42,10 +42,10 @@ namespace Dont_Be_Late
 		/// step adds a positive distance.
 		/// </summary>
 		protected void GenerateLevelDetails( int iStartingX,
-			int iClearExisitingCars )
+			int iClearExistingCars )
 		{
 			// Clear existing levels if we need to
-			if ( iClearExisitingCars == 1 )
+			if ( iClearExistingCars == 1 )
 			{
 				// Only the value 1 clears the list. Any other value appends this level after
 				// whatever the list already holds, so two calls without clearing leave both

@@ -311,7 +311,7 @@ namespace Dont_Be_Late
         /// </summary>
         protected String ConvertToTime()
         {
-            int iTime = gameClockTimer.remaingTime;
+            int iTime = gameClockTimer.remainingTime;
             int iMinutes = 0;
 
             // Repeated subtraction leaves the seconds in 0-59. Values below 60, including negative

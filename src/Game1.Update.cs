@@ -146,19 +146,19 @@ namespace Dont_Be_Late
                     for (i = 0; i < iTotalMaxTNT; i++)
                     {
                         if (TNT[i].IsActive == true)
-                            TNT[i].Update(gameTime, iRealWorlPosition, player.Facing);
+                            TNT[i].Update(gameTime, iRealWorldPosition, player.Facing);
 
                         if (TNTExplosions[i].IsActive == true)
-                            TNTExplosions[i].Update(gameTime, iRealWorlPosition);
+                            TNTExplosions[i].Update(gameTime, iRealWorldPosition);
                     }
 
                     CheckLevelDetails();
 
                     if (Explosions[iTotalMaxEnemies].IsActive == true)
-                        Explosions[iTotalMaxEnemies].Update(gameTime, iRealWorlPosition);
+                        Explosions[iTotalMaxEnemies].Update(gameTime, iRealWorldPosition);
 
                     if (Explosions[iTotalMaxEnemies + 1].IsActive == true)
-                        Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorlPosition);
+                        Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorldPosition);
 
                     for (i = 0; i < iTotalMaxCoins; i++)
                     {
@@ -209,10 +209,10 @@ namespace Dont_Be_Late
                     // While waiting to respawn only these two explosions animate. Enemies, mines,
                     // coins and the player stay frozen.
                     if (Explosions[iTotalMaxEnemies].IsActive == true)
-                        Explosions[iTotalMaxEnemies].Update(gameTime, iRealWorlPosition);
+                        Explosions[iTotalMaxEnemies].Update(gameTime, iRealWorldPosition);
 
                     if (Explosions[iTotalMaxEnemies + 1].IsActive == true)
-                        Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorlPosition);
+                        Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorldPosition);
 
                     fPlayerRespawnCount += seconds;
 
@@ -281,9 +281,9 @@ namespace Dont_Be_Late
                 {
                     // The last two Explosions slots sit past the enemy slots, so the array holds
                     // at least iTotalMaxEnemies + 2 entries. Unlike the enemy slots, they are
-                    // positioned with iRealWorlPosition.
+                    // positioned with iRealWorldPosition.
                     if (Explosions[iTotalMaxEnemies + 1].IsActive == true) //wait for my explosion to finish before game over screen appears
-                        Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorlPosition);
+                        Explosions[iTotalMaxEnemies + 1].Update(gameTime, iRealWorldPosition);
 
                     fLevelClearDelayTimer += seconds;
 

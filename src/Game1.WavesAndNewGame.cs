@@ -478,11 +478,11 @@ namespace Dont_Be_Late
             // layouts. Below 150000 it is -1 to 4, which is one single-row layout or one of the
             // two-row ones. Beyond that it is 0 to 12, so single-row layouts never appear past
             // 150000.
-            if (iRealWorlPosition < 80000)      //----easy patterns
+            if (iRealWorldPosition < 80000)      //----easy patterns
             {
                 iTempMineSelect = rndGen.Next(-5, 0);
             }
-            else if (iRealWorlPosition < 150000)   //------- med or lower patterns combined
+            else if (iRealWorldPosition < 150000)   //------- med or lower patterns combined
             {
                 iTempMineSelect = rndGen.Next(-1, 5);
             }
@@ -645,19 +645,19 @@ namespace Dont_Be_Late
             int iTemp = rndGen.Next(1, 4);
             // iTemp is 1 to 3, so the next wave is 9000, 16000 or 23000 ahead. At position 50000
             // with iTemp 2 it lands at 66000.
-            iNextMineWave = iRealWorlPosition + 2000 + (7000) * iTemp;     //minimum is 2000 either way
+            iNextMineWave = iRealWorldPosition + 2000 + (7000) * iTemp;     //minimum is 2000 either way
             // On the opening wave the caution point is fixed at 1800 and does not follow the
             // random gap.
-            if (iRealWorlPosition == 0)
+            if (iRealWorldPosition == 0)
             {
                 // this is the opening wave						
-                iNextCautionPos = iRealWorlPosition + 1800;
+                iNextCautionPos = iRealWorldPosition + 1800;
             }
             else
             {
                 // Past the opening wave, the caution point is always 200 before the next wave. At
                 // 50000 with iTemp 2 it is 65800.
-                iNextCautionPos = iRealWorlPosition + 1800 + ((7000) * iTemp);
+                iNextCautionPos = iRealWorldPosition + 1800 + ((7000) * iTemp);
             }
 
             // The counter returns to zero only when it equals the ratio exactly.
@@ -831,15 +831,15 @@ namespace Dont_Be_Late
 
             // The spacing is the same as in GenerateMinePattern: 9000, 16000 or 23000 past the
             // current position.
-            iNextMineWave = iRealWorlPosition + 2000 + (7000) * (iTemp);     //minimum is 2000 either way
-            if (iRealWorlPosition == 0)
+            iNextMineWave = iRealWorldPosition + 2000 + (7000) * (iTemp);     //minimum is 2000 either way
+            if (iRealWorldPosition == 0)
             {
                 // this is the opening wave						
-                iNextCautionPos = iRealWorlPosition + 1800;      
+                iNextCautionPos = iRealWorldPosition + 1800;      
             }
             else
             {
-                iNextCautionPos = iRealWorlPosition + 1800 + ((7000) * (iTemp));
+                iNextCautionPos = iRealWorldPosition + 1800 + ((7000) * (iTemp));
             }
 
             // Unlike GenerateMinePattern, iBossCount is not raised here. This only schedules a
@@ -891,7 +891,7 @@ namespace Dont_Be_Late
             }
 
             player.ScrollRate = iTempScroll;
-            player.ShowSpawnSheid();                        // spawning sheild
+            player.ShowSpawnShield();                        // spawning shield
             PlaneFX.Play();                                 // re-start the engines
             GameMusicLoop.Play();
             // The speed change sounds are stopped so none carries on from before the crash.
@@ -957,7 +957,7 @@ namespace Dont_Be_Late
             iGameWave = 0;                  //wave 0 is the 1st played(getting the player into the game)          
             iPlayerScore = 0;
             iPlayerCoins = 0;
-            iRealWorlPosition = 0;
+            iRealWorldPosition = 0;
             iCurrentCoinWord = -1;
             iCurrentCoinWordPos = -1;
             iPlayerFreeRoam = 1;

@@ -483,7 +483,7 @@ namespace Dont_Be_Late
         int iStartButtonUp = 0;
         int iAbuttonUp = 0;
 
-        int iRealWorlPosition = 0;
+        int iRealWorldPosition = 0;
 
 
         #endregion

@@ -55,7 +55,7 @@ namespace Dont_Be_Late
             }
         }
 
-        public int RealWorldPosiiton
+        public int RealWorldPosition
         {
             get
             {

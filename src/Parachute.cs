@@ -62,7 +62,7 @@ namespace Dont_Be_Late
                 return new Rectangle(drawX + 30, iY + 103, 61, 61); }
         }
 
-        public int RealWorldPosiiton
+        public int RealWorldPosition
         {
             get
             {

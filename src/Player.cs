@@ -20,7 +20,7 @@ namespace Dont_Be_Late
 
         private AnimatedSprite asCautionSprite;
 
-        private AnimatedSprite asSheildSprite;
+        private AnimatedSprite asShieldSprite;
 
         private int iX = 604;
 
@@ -78,11 +78,11 @@ namespace Dont_Be_Late
 
         private float fCautionTimerEnd = 3f;
 
-        private bool bSheildActive = false;
+        private bool bShieldActive = false;
 
         private float fShieldCounter = 0f;
 
-        private float fSheildTimerEnd = 10f;
+        private float fShieldTimerEnd = 10f;
 
         public int X
         {
@@ -135,10 +135,10 @@ namespace Dont_Be_Late
 
         int iBulletDamage = 6;
 
-        public bool SheildOn
+        public bool ShieldOn
         {
-            get { return bSheildActive; }
-            set { bSheildActive = value; }
+            get { return bShieldActive; }
+            set { bShieldActive = value; }
         }
 
         public int ScrollRate
@@ -305,15 +305,15 @@ namespace Dont_Be_Late
 
         }
 
-        public Player(Texture2D texture, Texture2D textureCaution, Texture2D textureSheild)
+        public Player(Texture2D texture, Texture2D textureCaution, Texture2D textureShield)
         {
             // 198x64 frames, 3 of them.
             asSprite = new AnimatedSprite(texture, 0, 0, 198, 64, 3);
             asSprite.FrameLength = 0.08f;
             asCautionSprite = new AnimatedSprite(textureCaution, 0, 0, 20, 5, 1);
-            asSheildSprite = new AnimatedSprite(textureSheild, 0, 0, 272, 110, 2);
-            asSheildSprite.IsAnimating = false;
-            asSheildSprite.FrameLength = .25f;
+            asShieldSprite = new AnimatedSprite(textureShield, 0, 0, 272, 110, 2);
+            asShieldSprite.IsAnimating = false;
+            asShieldSprite.FrameLength = .25f;
         }
 
         public void Reset()
@@ -326,7 +326,7 @@ namespace Dont_Be_Late
             iSuperBombs = (int)MathHelper.Max(1f, iSuperBombs);
             iFacing = 0;
             bCarBreaking = false;
-            bSheildActive = false;
+            bShieldActive = false;
             iBulletDamage = 6;
             iShipVerticalMoveRate = 5;
         }
@@ -339,25 +339,25 @@ namespace Dont_Be_Late
             bCarBreaking = true;
         }
 
-        public void ShowSheid()
+        public void ShowShield()
         {
             fShieldCounter = 0f;
-            bSheildActive = true;
-            asSheildSprite.Frame = 0;
-            asSheildSprite.IsAnimating = false;
+            bShieldActive = true;
+            asShieldSprite.Frame = 0;
+            asShieldSprite.IsAnimating = false;
             // A full shield lasts 10 s, and only its last 3 s animate.
-            fSheildTimerEnd = 10f;
+            fShieldTimerEnd = 10f;
         }
 
-        public void ShowSpawnSheid()
+        public void ShowSpawnShield()
         {
             fShieldCounter = 0f;
-            bSheildActive = true;
-            asSheildSprite.Frame = 0;
-            asSheildSprite.IsAnimating = false;
+            bShieldActive = true;
+            asShieldSprite.Frame = 0;
+            asShieldSprite.IsAnimating = false;
             // With a 3 s end, the animate threshold is 0, so a spawn shield animates for its whole
             // life.
-            fSheildTimerEnd = 3f;
+            fShieldTimerEnd = 3f;
         }
 
         public void Draw(SpriteBatch sb)
@@ -367,17 +367,17 @@ namespace Dont_Be_Late
             {
                 asCautionSprite.Draw(sb, iX + 3, iY + 26, false);
             }
-            if (bSheildActive)
+            if (bShieldActive)
             {
                 // The shield sprite sits at a different offset when Facing is 0 than for any other
                 // value.
                 if (iFacing == 0)
                 {
-                    asSheildSprite.Draw(sb, iX - 40, iY - 20, false);
+                    asShieldSprite.Draw(sb, iX - 40, iY - 20, false);
                 }
                 else
                 {
-                    asSheildSprite.Draw(sb, iX - 15, iY - 15, false);
+                    asShieldSprite.Draw(sb, iX - 15, iY - 15, false);
                 }
             }
         }
@@ -386,20 +386,20 @@ namespace Dont_Be_Late
         {
             asSprite.Update(gametime);
             float seconds = (float)gametime.ElapsedGameTime.TotalSeconds;
-            if (bSheildActive)
+            if (bShieldActive)
             {
                 fShieldCounter += seconds;
-                asSheildSprite.Update(gametime);
-                // When the shield expires the frame is left where it stopped. ShowSheid and
-                // ShowSpawnSheid put it back to frame 0.
-                if (fShieldCounter > fSheildTimerEnd)
+                asShieldSprite.Update(gametime);
+                // When the shield expires the frame is left where it stopped. ShowShield and
+                // ShowSpawnShield put it back to frame 0.
+                if (fShieldCounter > fShieldTimerEnd)
                 {
-                    bSheildActive = false;
-                    asSheildSprite.IsAnimating = false;
+                    bShieldActive = false;
+                    asShieldSprite.IsAnimating = false;
                 }
-                else if (fShieldCounter > (fSheildTimerEnd - 3f))
+                else if (fShieldCounter > (fShieldTimerEnd - 3f))
                 {
-                    asSheildSprite.IsAnimating = true;
+                    asShieldSprite.IsAnimating = true;
                 }
             }
         }

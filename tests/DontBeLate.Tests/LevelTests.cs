@@ -90,7 +90,7 @@ namespace Dont_Be_Late.Tests
                 for (int i = 0; i < 600 && !pizza.Collected; i++)
                 {
                     iCoins = game.Get<int>("iPlayerCoins");
-                    game.Player.ShowSheid();
+                    game.Player.ShowShield();
                     game.Frame();
                 }
                 Assert.True(pizza.Collected);
@@ -158,7 +158,7 @@ namespace Dont_Be_Late.Tests
                 game.Get<ClockTimer>("gameClockTimer").start(1);
                 game.DriveShielded(100);
                 Assert.True(game.Get<bool>("bOutOfTime"));
-                Assert.Equal(0, game.Get<ClockTimer>("gameClockTimer").remaingTime);
+                Assert.Equal(0, game.Get<ClockTimer>("gameClockTimer").remainingTime);
                 game.Frames(125);
                 Assert.Equal(3, game.Get<int>("iProcessEvents"));
                 Assert.Equal(3, game.Get<int>("iLivesLeft"));

@@ -81,7 +81,7 @@ namespace Dont_Be_Late.Tests
                 game.Frames(125);
                 Assert.Equal(1, game.Get<int>("iProcessEvents"));
                 Assert.Equal(2, game.Get<int>("iLivesLeft"));
-                Assert.True(game.Player.SheildOn);
+                Assert.True(game.Player.ShieldOn);
             }
         }
 

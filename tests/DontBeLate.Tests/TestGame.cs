@@ -124,7 +124,7 @@ namespace Dont_Be_Late.Tests
         {
             for (int i = 0; i < iMaxFrames && !bDone(); i++)
             {
-                Player.ShowSheid();
+                Player.ShowShield();
                 Frame(keys);
             }
         }
