@@ -238,7 +238,7 @@ namespace Dont_Be_Late
             set
             {
                 // Clamped to 0..25, so over-collecting or over-spending cannot leave the range.
-                iSuperBombs = (int)MathHelper.Clamp(value, 0, (float)iMaxSuperBombs);
+                iSuperBombs = MathHelper.Clamp(value, 0, iMaxSuperBombs);
             }
         }
 
@@ -251,7 +251,7 @@ namespace Dont_Be_Late
             set
             {
                 // The clamp keeps FireDelay's array index in bounds.
-                iWeaponFireRate = (int)MathHelper.Clamp(value, 0, iShipMaxFireRate);
+                iWeaponFireRate = MathHelper.Clamp(value, 0, iShipMaxFireRate);
             }
         }
 
@@ -279,7 +279,7 @@ namespace Dont_Be_Late
             set
             {
                 // Only levels 0 and 1 exist.
-                iWeaponLevel = (int)MathHelper.Clamp(value, 0, (float)iMaxWeaponLevel);
+                iWeaponLevel = MathHelper.Clamp(value, 0, iMaxWeaponLevel);
             }
         }
 
@@ -300,7 +300,7 @@ namespace Dont_Be_Late
             set
             {
                 // The minimum of 1 keeps AccelerationRate from ever reaching zero.
-                iAccelerationModifier = (int)MathHelper.Clamp(value, 1, iMaxAccelerationModifier);
+                iAccelerationModifier = MathHelper.Clamp(value, 1, iMaxAccelerationModifier);
             }
 
         }
@@ -323,7 +323,7 @@ namespace Dont_Be_Late
             iWeaponLevel = 0;
             // Bombs carry over between lives but never drop below one. Ammo, ScrollRate and
             // UseBullets are not reset here.
-            iSuperBombs = (int)MathHelper.Max(1f, iSuperBombs);
+            iSuperBombs = MathHelper.Max(1, iSuperBombs);
             iFacing = 0;
             bCarBreaking = false;
             bShieldActive = false;
