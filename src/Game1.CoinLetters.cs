@@ -668,15 +668,14 @@ namespace Dont_Be_Late
         /// <summary>
         /// Puts every one of the 16 power-up slots back to an unused state, Required and Collected
         /// included. Straight after this call DidWeCollectEverything returns true until something
-        /// is marked Required again. powerUps needs at least 16 entries, and any past index 15 are
-        /// left alone.
+        /// is marked Required again.
         /// </summary>
         protected void ClearPowerups()
         {
             // This count matches the one in DidWeCollectEverything, so every slot that gets
             // cleared is also one that gets checked. Changing one without the other would break
             // that.
-            for (int x = 0; x < 16; x++)
+            for (int x = 0; x < iMaxPowerups; x++)
             {
                 powerUps[x].IsActive = false;
                 powerUps[x].IsVisible = false;
@@ -688,7 +687,7 @@ namespace Dont_Be_Late
         }
 
         /// <summary>
-        /// Returns true when none of the first 16 power-ups is both Required and not yet Collected.
+        /// Returns true when none of the 16 power-ups is both Required and not yet Collected.
         /// A slot that is Collected but not Required makes no difference, and if nothing is
         /// Required the result is true.
         /// </summary>
@@ -697,7 +696,7 @@ namespace Dont_Be_Late
             bool bResult = true;
             // Every slot is checked even after a miss is found, which gives the same result as
             // stopping at the first one.
-            for (int x = 0; x < 16; x++)
+            for (int x = 0; x < iMaxPowerups; x++)
             {
                 if (powerUps[x].Required == true && powerUps[x].Collected == false)
                 {

@@ -47,11 +47,9 @@ namespace Dont_Be_Late
         {
             get
             {
-                int drawX;
-                drawX = iX - iRealWorldLocation;
                 // This box (40,40,130x66) is smaller than CollisionBox (30,30,144x68), so choose
                 // deliberately which one a test uses.
-                return new Rectangle(drawX + 40, iY + 40, 130, 66);
+                return new Rectangle((iX - iRealWorldLocation) + 40, iY + 40, 130, 66);
             }
         }
 
@@ -72,9 +70,7 @@ namespace Dont_Be_Late
         {
             get
             {
-                int drawX;
-                drawX = iX - iRealWorldLocation;
-                return new Rectangle(drawX + 30, iY + 30, 144, 68);
+                return new Rectangle((iX - iRealWorldLocation) + 30, iY + 30, 144, 68);
             }
         }
 
@@ -92,18 +88,14 @@ namespace Dont_Be_Late
 
         private int GetDrawX()
         {
-            int drawX;
-            drawX = iX - iRealWorldLocation;  
-            return drawX;
+            return (iX - iRealWorldLocation);
         }
 
         public int GetScreenX
         {
             get
             {
-                int drawX;
-                drawX = iX - iRealWorldLocation;
-                return drawX;
+                return (iX - iRealWorldLocation);
             }
         }
 

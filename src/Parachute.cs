@@ -55,11 +55,10 @@ namespace Dont_Be_Late
 
         public Rectangle BoundingBox
         {
-            get { int drawX;
-                drawX = iX - iRealWorldLocation;
+            get {
                 // The hit area is a 61x61 square offset (30, 103) from the sprite's top-left
                 // corner. CollisionBox returns the same rectangle, so change both together.
-                return new Rectangle(drawX + 30, iY + 103, 61, 61); }
+                return new Rectangle((iX - iRealWorldLocation) + 30, iY + 103, 61, 61); }
         }
 
         public int RealWorldPosition
@@ -103,9 +102,7 @@ namespace Dont_Be_Late
         public Rectangle CollisionBox
         {
             get { 
-                int drawX; 
-                drawX = iX - iRealWorldLocation;
-                return new Rectangle(drawX + 30, iY + 103 , 61, 61);
+                return new Rectangle((iX - iRealWorldLocation) + 30, iY + 103 , 61, 61);
             }
         }
 
@@ -126,18 +123,14 @@ namespace Dont_Be_Late
 
         private int GetDrawX()
         {
-            int drawX;
-            drawX = iX - iRealWorldLocation;  
-            return drawX;
+            return (iX - iRealWorldLocation);
         }
 
         public int GetScreenX
         {
             get
             {
-                int drawX;
-                drawX = iX - iRealWorldLocation;
-                return drawX;
+                return (iX - iRealWorldLocation);
             }
         }
 
