@@ -77,7 +77,7 @@ namespace Dont_Be_Late
             t2dSpeedTrap = Content.Load<Texture2D>("Textures\\Speed Trap");
             t2dArmouredPolice = Content.Load<Texture2D>("Textures\\Armoured Police");
 
-            t2dEnemyShip = Content.Load<Texture2D>("Textures\\Dodge");
+            t2dEnemyCar = Content.Load<Texture2D>("Textures\\Dodge");
             t2dTimerCheq = Content.Load<Texture2D>("Textures\\Timer cheq");
             t2dGirlFriendShadow = Content.Load<Texture2D>("Textures\\Girlfriend Shadow");
             t2dHealth = Content.Load<Texture2D>("Textures\\Health");
@@ -87,7 +87,7 @@ namespace Dont_Be_Late
             {
                 // Every enemy gets the same "Dodge" texture. The coloured Dodge and Clio textures
                 // loaded above are not passed to any enemy here.
-                Enemies[i] = new Enemy(t2dEnemyShip, 0, 0, 243, 73, 3);
+                Enemies[i] = new Enemy(t2dEnemyCar, 0, 0, 243, 73, 3);
             }
 
             spriteFont = Content.Load<SpriteFont>("Fonts\\Pericles");
@@ -258,13 +258,13 @@ namespace Dont_Be_Late
             MenuMoveSound = Content.Load<SoundEffect>("Sounds\\menu_click");
             MenuSelectError = Content.Load<SoundEffect>("Sounds\\menu-error");
 
-            PlaneNoiseFX = Content.Load<SoundEffect>("Sounds\\Car Idle");
+            CarIdleSound = Content.Load<SoundEffect>("Sounds\\Car Idle");
             // IsLooped on a SoundEffectInstance can only be set before the instance is first
             // played, otherwise XNA throws InvalidOperationException. Every instance below is
             // configured straight after CreateInstance for that reason.
-            PlaneFX = PlaneNoiseFX.CreateInstance();
-            PlaneFX.IsLooped = true;
-            PlaneFX.Volume = .05f;
+            CarIdleFX = CarIdleSound.CreateInstance();
+            CarIdleFX.IsLooped = true;
+            CarIdleFX.Volume = .05f;
             // The siren is a one-shot instance, so restarting it needs another Play call after it
             // stops.
             PoliceSirenFX = PoliceSirenSound.CreateInstance();

@@ -115,12 +115,12 @@ namespace Dont_Be_Late
         /// </summary>
         protected void CheckMenuMovement()
         {
-            KeyboardState Keys = Keyboard.GetState();
+            KeyboardState ksKeys = Keyboard.GetState();
             GamePadState gsPadPlayer1 = GamePad.GetState(PlayerIndex.One);
             GamePadState gsPadPlayer2 = GamePad.GetState(PlayerIndex.Two);
             GamePadState gsPadPlayer3 = GamePad.GetState(PlayerIndex.Three);
             GamePadState gsPadPlayer4 = GamePad.GetState(PlayerIndex.Four);
-            if (Keys.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Right) ||
+            if (ksKeys.IsKeyDown(Keys.Right) ||
                 gsPadPlayer1.ThumbSticks.Left.X > 0.2 ||
                 gsPadPlayer1.DPad.Right == ButtonState.Pressed ||
                 gsPadPlayer2.ThumbSticks.Left.X > 0.2 ||
@@ -138,7 +138,7 @@ namespace Dont_Be_Late
                 fMenuMoveDelayTimer = 0f;
                 MenuMoveSound.Play(1f, 0f, 0f);
             }
-            if (Keys.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Left) ||
+            if (ksKeys.IsKeyDown(Keys.Left) ||
                 gsPadPlayer1.ThumbSticks.Left.X < -0.2 ||
                 gsPadPlayer1.DPad.Left == ButtonState.Pressed ||
                 gsPadPlayer2.ThumbSticks.Left.X < -0.2 ||
@@ -156,7 +156,7 @@ namespace Dont_Be_Late
                 MenuMoveSound.Play(1f, 0f, 0f);
                 fMenuMoveDelayTimer = 0f;
             }
-            if (Keys.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Up) ||
+            if (ksKeys.IsKeyDown(Keys.Up) ||
                 gsPadPlayer1.ThumbSticks.Left.Y > 0.2 ||
                 gsPadPlayer1.DPad.Up == ButtonState.Pressed ||
                 gsPadPlayer2.ThumbSticks.Left.Y > 0.2 ||
@@ -175,7 +175,7 @@ namespace Dont_Be_Late
 
                 }
             }
-            if (Keys.IsKeyDown(Microsoft.Xna.Framework.Input.Keys.Down) ||
+            if (ksKeys.IsKeyDown(Keys.Down) ||
                 gsPadPlayer1.ThumbSticks.Left.Y < -0.2 ||
                 gsPadPlayer1.DPad.Down == ButtonState.Pressed ||
                 gsPadPlayer2.ThumbSticks.Left.Y < -0.2 ||
@@ -265,35 +265,35 @@ namespace Dont_Be_Late
             {
                 case 2:
                     fNewMaxValue = 20f;
-                    PlaneFX.Pitch = 0.0f;
+                    CarIdleFX.Pitch = 0.0f;
                     break;
                 case 3:
                     fNewMaxValue = 40f;
-                    PlaneFX.Pitch = 0.1f;
+                    CarIdleFX.Pitch = 0.1f;
                     break;
                 case 4:
                     fNewMaxValue = 40f;
-                    PlaneFX.Pitch = 0.15f;
+                    CarIdleFX.Pitch = 0.15f;
                     break;
                 case 5:
                     fNewMaxValue = 96f;
-                    PlaneFX.Pitch = 0.2f;
+                    CarIdleFX.Pitch = 0.2f;
                     break;
                 case 6:
                     fNewMaxValue = 130f;
-                    PlaneFX.Pitch = 0.25f;
+                    CarIdleFX.Pitch = 0.25f;
                     break;
                 case 7:
                     fNewMaxValue = 148f;
-                    PlaneFX.Pitch = 0.3f;
+                    CarIdleFX.Pitch = 0.3f;
                     break;
                 case 8:
                     fNewMaxValue = 178f;
-                    PlaneFX.Pitch = 0.35f;
+                    CarIdleFX.Pitch = 0.35f;
                     break;
                 default:
                     fNewMaxValue = 178f;
-                    PlaneFX.Pitch = 0.4f;
+                    CarIdleFX.Pitch = 0.4f;
                     break;
             }
             // The needle eases 2 units per call toward the target. All targets are even, so a
@@ -484,7 +484,7 @@ namespace Dont_Be_Late
             mode = SaveLoadMode.Save;
             loadedData = null;
             iAbuttonUp = 0;
-            PlaneFX.Stop();
+            CarIdleFX.Stop();
             GameMusicLoop.Stop();
             PoliceSirenFX.Stop();
             CarSlowDownFX.Stop();
@@ -543,7 +543,7 @@ namespace Dont_Be_Late
                 mode = SaveLoadMode.Save;
                 loadedData = null;
                 iAbuttonUp = 0;
-                PlaneFX.Stop();
+                CarIdleFX.Stop();
                 GameMusicLoop.Stop();
                 PoliceSirenFX.Stop();
                 CarSlowDownFX.Stop();
@@ -619,7 +619,7 @@ namespace Dont_Be_Late
             // given in world space.
             Explosions[iTotalMaxEnemies].Activate(iRealWorldPosition + player.X + 98, player.Y - 16);
             fPlayerRespawnCount = 0f;
-            PlaneFX.Stop();
+            CarIdleFX.Stop();
             GameMusicLoop.Stop();
             ExplosionSounds[0].Play(1f, 0, 0);
         }

@@ -279,7 +279,7 @@ namespace Dont_Be_Late
             int iUpgradesAvailableNow = 0;
             // Saved total plus coins earned this level. For a 50-coin upgrade with 40 saved and 15
             // earned, the saved count is 0 and the current count is 1, so the flag is raised.
-            int iScorePlayer = saveData.TotalCoins + iPlayerCoins;
+            int iCoinsNow = saveData.TotalCoins + iPlayerCoins;
 
             // Only the first four entries of UpgradesPurchased and iCoinsForPowerUps are checked.
             for (int i = 0; i < 4; i++)
@@ -291,7 +291,7 @@ namespace Dont_Be_Late
                         iUpgradesAvailableSaved++;
                     }
 
-                    if (iScorePlayer >= iCoinsForPowerUps[i])
+                    if (iCoinsNow >= iCoinsForPowerUps[i])
                     {
                         iUpgradesAvailableNow++;
                     }
@@ -323,9 +323,7 @@ namespace Dont_Be_Late
             }
 
             // D2 pads the seconds to two digits so 5 shows as 05.
-            String text = iMinutes.ToString() + ":" + iTime.ToString("D2");
-
-            return text;
+            return iMinutes.ToString() + ":" + iTime.ToString("D2");
         }
 
         /// <summary>

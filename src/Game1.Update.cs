@@ -84,9 +84,9 @@ namespace Dont_Be_Late
                             // the next Start press resumes at once.
                             iStartButtonUp = 1;
                             iProcessEvents = 0;
-                            PlaneFX.Pause();
+                            CarIdleFX.Pause();
                             GameMusicLoop.Pause();
-                            // The plane sound and music are paused so Resume continues them. The
+                            // The car idle sound and music are paused so Resume continues them. The
                             // sirens and car sounds are stopped outright.
                             PoliceSirenFX.Stop();
                             CarSlowDownFX.Stop();
@@ -98,7 +98,7 @@ namespace Dont_Be_Late
                             gameStatus = GameStatus.GamePaused;
                             iProcessEvents = 0;
                             iStartButtonUp = 1;
-                            PlaneFX.Pause();
+                            CarIdleFX.Pause();
                             GameMusicLoop.Pause();
                             PoliceSirenFX.Stop();
                             CarSlowDownFX.Stop();
@@ -123,7 +123,7 @@ namespace Dont_Be_Late
                             // A manual pause sets the latch to 0, so the Start press that paused
                             // must be released before the same press can resume.
                             iStartButtonUp = 0;
-                            PlaneFX.Pause();
+                            CarIdleFX.Pause();
                             GameMusicLoop.Pause();
                             PoliceSirenFX.Stop();
                             CarSlowDownFX.Stop();
@@ -252,7 +252,7 @@ namespace Dont_Be_Late
                                 // straight to the title.
                                 iProcessEvents = 3;
                                 fLevelClearDelayTimer = 0.0f;
-                                PlaneFX.Stop();
+                                CarIdleFX.Stop();
                                 GameMusicLoop.Stop();
                                 MenuMusicLoop.Play();
                                 PoliceSirenFX.Stop();
@@ -266,7 +266,7 @@ namespace Dont_Be_Late
                                 // play.
                                 gameStatus = GameStatus.TitleScreen;
                                 iProcessEvents = 1;
-                                PlaneFX.Stop();
+                                CarIdleFX.Stop();
                                 GameMusicLoop.Stop();
                                 MenuMusicLoop.Play();
                                 PoliceSirenFX.Stop();
@@ -630,7 +630,7 @@ namespace Dont_Be_Late
                             gameStatus = GameStatus.GamePlaying;
                             iProcessEvents = 1;
                             iStartButtonUp = 0;
-                            PlaneFX.Resume();
+                            CarIdleFX.Resume();
                             GameMusicLoop.Resume();
                         }
                     }
@@ -642,11 +642,11 @@ namespace Dont_Be_Late
                         fSuperBombTimer = 1.5f;
                         gameStatus = GameStatus.GamePlaying;
                         iProcessEvents = 1;
-                        PlaneFX.Resume();
+                        CarIdleFX.Resume();
                         GameMusicLoop.Resume();
                     }
 
-                    // Leaving for the title from pause keeps GameMusicLoop and PlaneFX paused
+                    // Leaving for the title from pause keeps GameMusicLoop and CarIdleFX paused
                     // rather than stopped. The -0.4 gives the menu an extra 0.4 s select lockout.
                     if ((keyboardState.IsKeyDown(Keys.Y) == true) || (gamepadState.Buttons.Y == ButtonState.Pressed))
                     {
@@ -804,8 +804,8 @@ namespace Dont_Be_Late
                             iStartButtonUp = 0;
                             GameMusicLoop.Play();
                             // Pitch is reset because play may have changed it last run.
-                            PlaneFX.Pitch = 0.0f;
-                            PlaneFX.Play();
+                            CarIdleFX.Pitch = 0.0f;
+                            CarIdleFX.Play();
                         }
 
                         if ((keyboardState.IsKeyDown(Keys.Back) == true)||(gamepadState.Buttons.B == ButtonState.Pressed))
@@ -825,7 +825,7 @@ namespace Dont_Be_Late
                         iProcessEvents = 1;
                         iStartButtonUp = 0;
                         GameMusicLoop.Play();
-                        PlaneFX.Play();
+                        CarIdleFX.Play();
                     }
                 }
             }

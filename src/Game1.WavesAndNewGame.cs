@@ -892,7 +892,7 @@ namespace Dont_Be_Late
 
             player.ScrollRate = iTempScroll;
             player.ShowSpawnShield();                        // spawning shield
-            PlaneFX.Play();                                 // re-start the engines
+            CarIdleFX.Play();                                 // re-start the engines
             GameMusicLoop.Play();
             // The speed change sounds are stopped so none carries on from before the crash.
             CarSlowDownFX.Stop();
@@ -926,7 +926,7 @@ namespace Dont_Be_Late
             bOutOfTime = false;             // 1 minute is up
             bFailedToCollectEverything = false;
 
-            // These bounds only last until LimitShipUpDownMovement runs, which sets them to 100
+            // These bounds only last until LimitCarUpDownMovement runs, which sets them to 100
             // and 580 on every call.
             iPlayAreaTop = 72;              //allow coins to be displayed
             iPlayAreaBottom = 630;
@@ -935,7 +935,7 @@ namespace Dont_Be_Late
             iMaxHorizontalSpeed = 8;
             // Reset runs before the assignments below, so these are the values the new game starts
             // with.
-            player.Reset();                 //shut off the engines for the ship to simulate start up
+            player.Reset();                 //shut off the engines for the car to simulate start up
             player.UseBullets = true;
             player.SuperBombs = 2;
             player.X = 120;                 //reset to ready for a new game
@@ -1414,7 +1414,7 @@ namespace Dont_Be_Late
         /// This keeps the car between Y 100 and 580. A car at Y 50 is moved back to 100, and one at
         /// 600 to 580.
         /// </summary>
-        protected void LimitShipUpDownMovement()
+        protected void LimitCarUpDownMovement()
         {
             // This overwrites the wider 72 to 630 bounds set in StartNewGame every time it runs.
             iPlayAreaTop = 100;     //sky

@@ -87,7 +87,7 @@ namespace Dont_Be_Late
         #region default Graphics
 
         // textures
-        Texture2D t2dEnemyShip;
+        Texture2D t2dEnemyCar;
         Texture2D t2dDodgeOrange;
         Texture2D t2dDodgeBrown;
         Texture2D t2dDodgeRed;
@@ -320,14 +320,14 @@ namespace Dont_Be_Late
         static SoundEffect MenuMoveSound;
         static SoundEffect MenuSelectSound;
         static SoundEffect MenuSelectError;
-        static SoundEffect PlaneNoiseFX;
+        static SoundEffect CarIdleSound;
         static SoundEffect PowerUpPickupSound;
         static SoundEffect CoinSound;
         static SoundEffect BuyUpgradeSound;
         static SoundEffect TitleSound;
 
         // use these to repeat the 1 local music sound effect object...
-        static SoundEffectInstance PlaneFX;
+        static SoundEffectInstance CarIdleFX;
         static SoundEffectInstance TitleFX;
         static SoundEffectInstance PoliceSirenFX;
 

@@ -32,9 +32,9 @@ namespace Dont_Be_Late
 
         private bool bThrusting = false;
 
-        private int iShipAccelerationRate = 1;
+        private int iCarAccelerationRate = 1;
 
-        private int iShipVerticalMoveRate = 5;
+        private int iCarVerticalMoveRate = 5;
 
         private float fSpeedChangeCount = 0f;
 
@@ -45,8 +45,8 @@ namespace Dont_Be_Late
         private float fVerticalChangeDelay = 0.01f;
 
         /// <summary>
-        /// Both delay tables are indexed by FireRate, which is clamped to 0..iShipMaxFireRate. Each
-        /// table needs iShipMaxFireRate+1 entries (3 here).
+        /// Both delay tables are indexed by FireRate, which is clamped to 0..iCarMaxFireRate. Each
+        /// table needs iCarMaxFireRate+1 entries (3 here).
         /// </summary>
         private float[] fFireRateDelay = new float[]{0.20f, 0.10f, 0.10f};
 
@@ -56,7 +56,7 @@ namespace Dont_Be_Late
 
         private int iWeaponFireRate = 0;
 
-        private int iShipMaxFireRate = 2;
+        private int iCarMaxFireRate = 2;
 
         private float fSuperBombDelayTimer = 2f;
 
@@ -190,13 +190,13 @@ namespace Dont_Be_Late
             get
             {
                 // The base rate is 1, so this equals the bonus, which is always 1..5.
-                return iShipAccelerationRate * iAccelerationModifier;
+                return iCarAccelerationRate * iAccelerationModifier;
             }
         }
         public int VerticalMovementRate
         {
-            get { return iShipVerticalMoveRate; }
-            set { iShipVerticalMoveRate = value; }
+            get { return iCarVerticalMoveRate; }
+            set { iCarVerticalMoveRate = value; }
         }
 
         public float SpeedChangeCount
@@ -251,7 +251,7 @@ namespace Dont_Be_Late
             set
             {
                 // The clamp keeps FireDelay's array index in bounds.
-                iWeaponFireRate = MathHelper.Clamp(value, 0, iShipMaxFireRate);
+                iWeaponFireRate = MathHelper.Clamp(value, 0, iCarMaxFireRate);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Dont_Be_Late
             bCarBreaking = false;
             bShieldActive = false;
             iBulletDamage = 6;
-            iShipVerticalMoveRate = 5;
+            iCarVerticalMoveRate = 5;
         }
 
         public void ShowCaution()

@@ -59,7 +59,7 @@ namespace Dont_Be_Late
         {
             if (enabled)
             {
-                Color Color1 = new Color(0, 0, 0, 127);
+                Color shadowColor = new Color(0, 0, 0, 127);
                 // Calculate the Backgrounds Dimensions based on String Size
                 Vector2 TextDimensions = spriteFont.MeasureString(textValue);
                 float Width = TextDimensions.X;
@@ -84,10 +84,10 @@ namespace Dont_Be_Late
                 {
                     // Created once on the first enabled Draw and reused afterwards.
                     shadowTexture = new Texture2D(graphicsDevice, 1, 1);
-                    shadowTexture.SetData(new[] { Color1 });
+                    shadowTexture.SetData(new[] { shadowColor });
                 }
 
-                spriteBatch.Draw(shadowTexture, Position, Color1);
+                spriteBatch.Draw(shadowTexture, Position, shadowColor);
 
                 // Draw the text itself over the new String Background
                 spriteBatch.DrawString(spriteFont, textValue, position, textColor);
