@@ -317,11 +317,11 @@ namespace Dont_Be_Late
                     }
                 }
 
-                // State 2 draws the game-over screen last in this branch, so it covers the whole
-                // play scene and HUD.
+                // State 2 draws the level-complete screen last in this branch, so it covers the
+                // whole play scene and HUD.
                 if (iProcessEvents == 2)
                 {
-                    DrawGameOverScreen(spriteBatch);
+                    DrawLevelCompleteScreen(spriteBatch);
                 }
             }
             else if (gameStatus == GameStatus.TitleScreen)

@@ -18,7 +18,7 @@ namespace Dont_Be_Late
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
         // Draw task once the player has completed it
-        protected void DrawGameOverScreen(SpriteBatch spriteBatch)
+        protected void DrawLevelCompleteScreen(SpriteBatch spriteBatch)
         {
             // Every case below assigns both lines. A level outside 0 to 19 matches no case, and
             // nothing at all is drawn.
@@ -305,7 +305,7 @@ namespace Dont_Be_Late
             // Stays -1 when no entry is 1, and then runs on through the else branch: it is
             // decremented to -2, giving a height of 441 - (-1 * 22) = 463, one step below the
             // level-0 value of 441.
-            int iCurrentMenuImage = -1;
+            int iHighestUnlocked = -1;
             // The full height for the lowest unlock. Every path below overwrites it, so only the
             // 441 inside the formula affects the result.
             int iMoveHeight = 441;
@@ -317,14 +317,14 @@ namespace Dont_Be_Late
                 // Only the value 1 counts as unlocked; any other value is passed over.
                 if (saveData.UnlockedLevel[i] == 1)
                 {
-                    iCurrentMenuImage = i;
+                    iHighestUnlocked = i;
                     break;
                 }
             }
 
             // The top level gets 0 rather than the formula's 441 - 20 * 22 = 1, so the shadow is
             // gone entirely.
-            if (iCurrentMenuImage == 20)
+            if (iHighestUnlocked == 20)
             {
                 iMoveHeight = 0;
             }
@@ -333,8 +333,8 @@ namespace Dont_Be_Late
                 // This decrement and the + 1 below cancel, so the height is 441 - i * 22 for the
                 // highest unlocked index i. Level 0 gives 441, level 5 gives 331, and level 19
                 // gives 23.
-                iCurrentMenuImage--;
-                iMoveHeight = 441 - ((iCurrentMenuImage + 1) * 22);
+                iHighestUnlocked--;
+                iMoveHeight = 441 - ((iHighestUnlocked + 1) * 22);
             }
 
             return iMoveHeight;
